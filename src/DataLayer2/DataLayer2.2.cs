@@ -7,7 +7,6 @@ using Velnera.Common.DataWS;
 using System.ServiceModel;
 using Velnera.Utils;
 using System.Windows.Forms;
-using DevComponents.DotNetBar;
 using Velnera.Common;
 using Utils;
 using Utils.SocketAsync;

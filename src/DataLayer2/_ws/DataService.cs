@@ -1,6 +1,5 @@
 namespace Velnera.Common.DataWS {
     using System;
-    using Velnera.Common.DataModelBase;
     using System.Web.Services;
     using System.Web.Services.Protocols;
     using System.Xml.Serialization;

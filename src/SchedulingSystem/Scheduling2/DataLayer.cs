@@ -23,55 +23,33 @@ namespace Velnera.Common
         //--------------------------------------------------------------
 
         //¬ÙŒ’◊ ¡œø‚—È÷§ °¢œÛª∫’Ê¬Ù¿Ì°¢œÛ◊È¬Ù¿Ì
-        private const string T_MANUFACTURER_TABLE_NAME = "T_Manufacturer";
 
         //--------------------------------------------------------------
         //                          Ÿ–‘
         //--------------------------------------------------------------
 
-        public string m_Ticket;
 
-        public bool IsUseCache;
 
    
-        public int IntManufacturerCount;
-
-        public DataSet DsManufacturerCache;
-
-        /// <summary>
-        /// «∑È∆∑∫Õ≤Œ ˝…Ë÷√≤È—Ø≤Œ ˝
-        /// </summary>
-        public DataSet DsClassOrManufacturerQuery;
 
 
 
-		private DataService m_WsData = new DataService();// ˝æ›WebService‘∂∂ÀµˆÕ∑∂‘œÛ
+
+
   
 
-        /// <summary>
-        /// µ±«∞«È∆∑µƒ DTO
-        /// </summary>
-        public FactoryDTO CurrentFactoryDTO;//µ±«∞«È∆∑
 
 
 
-		public DataSet DsCurFactoryInventoryByProductId;
-
-		public DataSet DsManufacturer;// ”√”⁄¡–±Ì œ‘ æµƒ«∑È∆∑DataSet;
-		public DataSet DsManufacturerOne;// µ±«∞—°—°‘Òµƒ«∑È∆∑
-		public DataSet DsManufacturer4Page;
 
 
-        public DataSet DsManufacturerList;//¡–±Ì œ‘ æµƒ«∑È∆∑
 
-        public DataSet DsProjectTemplateTreeList;//≤ﬂªÆ“∂
-        public DataSet DsProjectTemplateBOMList;//”≤º˛—≠ª∑
+
 
         //--------------------------------------------------------------
         //                        π§æﬂ
         //--------------------------------------------------------------
 
-        private static readonly log4net.ILog log = log4net.LogManager.GetLogger(System.Reflection.MethodInfo.GetCurrentMethod().DeclaringType);
 
         #region ±∏∫œ
 

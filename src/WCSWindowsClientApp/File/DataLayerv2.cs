@@ -13,7 +13,6 @@ using System.Drawing.Imaging;
 using Velnera.Common.DataWS;
 using System.Data.OleDb;
 using Newtonsoft.Json;
-using DevComponents.DotNetBar;
 using System.Linq;
 namespace Velnera.Common
 {
@@ -101,6 +100,7 @@ namespace Velnera.Common
             {
                 m_DataLayer = DataLayer.getInstance(ServerURL, SoftwareSubmitFrom, F_DogID);
             }
+            m_DataLayer.CurrentBaseUserDTO = CurrentBaseUserDTO;
             object port = ConfigurationManager.AppSettings["Port"];
             if (port != null)
             {

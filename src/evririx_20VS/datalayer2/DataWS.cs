@@ -18,9 +18,9 @@ namespace Velnera.Common.DataWS {
         }
         
         private void OnGetPageFactoryProductJsonOperationCompleted(object arg) {
-            if ((this.GetPageFactoryProductJsonCompleted != null)) {
+            if ((this.gf != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs e = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetPageFactoryProductJsonCompleted(this, new GetPageFactoryProductJsonCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.gf(this, new GetPageFactoryProductJsonCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -53,9 +53,9 @@ namespace Velnera.Common.DataWS {
         }
         
         private void OnGetPageFactoryProduct2JsonOperationCompleted(object arg) {
-            if ((this.GetPageFactoryProduct2JsonCompleted != null)) {
+            if ((this.gg != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs e = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetPageFactoryProduct2JsonCompleted(this, new GetPageFactoryProduct2JsonCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.gg(this, new GetPageFactoryProduct2JsonCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -88,9 +88,9 @@ namespace Velnera.Common.DataWS {
         }
         
         private void OnGetClassDiscount4Page4JsonOperationCompleted(object arg) {
-            if ((this.GetClassDiscount4Page4JsonCompleted != null)) {
+            if ((this.gh != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs e = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetClassDiscount4Page4JsonCompleted(this, new GetClassDiscount4Page4JsonCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.gh(this, new GetClassDiscount4Page4JsonCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -121,9 +121,9 @@ namespace Velnera.Common.DataWS {
         }
         
         private void OnGetUGCBrandCountOperationCompleted(object arg) {
-            if ((this.GetUGCBrandCountCompleted != null)) {
+            if ((this.gi != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs e = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetUGCBrandCountCompleted(this, new GetUGCBrandCountCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.gi(this, new GetUGCBrandCountCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -154,9 +154,9 @@ namespace Velnera.Common.DataWS {
         }
         
         private void OnGetUGCUploaderCountOperationCompleted(object arg) {
-            if ((this.GetUGCUploaderCountCompleted != null)) {
+            if ((this.gj != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs e = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetUGCUploaderCountCompleted(this, new GetUGCUploaderCountCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.gj(this, new GetUGCUploaderCountCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -187,9 +187,9 @@ namespace Velnera.Common.DataWS {
         }
         
         private void OnGetDq123PraiseCountOperationCompleted(object arg) {
-            if ((this.GetDq123PraiseCountCompleted != null)) {
+            if ((this.gk != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs e = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.GetDq123PraiseCountCompleted(this, new GetDq123PraiseCountCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.gk(this, new GetDq123PraiseCountCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         

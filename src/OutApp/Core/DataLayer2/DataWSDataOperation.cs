@@ -21,10 +21,10 @@ namespace Velnera.Common.DataWS
 
         private void OnInsertPriceVoteOperationCompleted(object arg)
         {
-            if (this.InsertPriceVoteCompleted != null)
+            if (this.er != null)
             {
                 InvokeCompletedEventArgs invokeArgs = (InvokeCompletedEventArgs)arg;
-                this.InsertPriceVoteCompleted(this, new InsertPriceVoteCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.er(this, new InsertPriceVoteCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -51,10 +51,10 @@ namespace Velnera.Common.DataWS
 
         private void OnGetPriceVoteStatisticsOperationCompleted(object arg)
         {
-            if (this.GetPriceVoteStatisticsCompleted != null)
+            if (this.es != null)
             {
                 InvokeCompletedEventArgs invokeArgs = (InvokeCompletedEventArgs)arg;
-                this.GetPriceVoteStatisticsCompleted(this, new GetPriceVoteStatisticsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.es(this, new GetPriceVoteStatisticsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -82,10 +82,10 @@ namespace Velnera.Common.DataWS
 
         private void OnGetPriceVoteStatisticsDSOperationCompleted(object arg)
         {
-            if (this.GetPriceVoteStatisticsDSCompleted != null)
+            if (this.et != null)
             {
                 InvokeCompletedEventArgs invokeArgs = (InvokeCompletedEventArgs)arg;
-                this.GetPriceVoteStatisticsDSCompleted(this, new GetPriceVoteStatisticsDSCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.et(this, new GetPriceVoteStatisticsDSCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -113,10 +113,10 @@ namespace Velnera.Common.DataWS
 
         private void OnGetClassList2OperationCompleted(object arg)
         {
-            if (this.GetClassList2Completed != null)
+            if (this.eu != null)
             {
                 InvokeCompletedEventArgs invokeArgs = (InvokeCompletedEventArgs)arg;
-                this.GetClassList2Completed(this, new GetClassList2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.eu(this, new GetClassList2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -144,10 +144,10 @@ namespace Velnera.Common.DataWS
 
         private void OnGetClassListOperationCompleted(object arg)
         {
-            if (this.GetClassListCompleted != null)
+            if (this.ev != null)
             {
                 InvokeCompletedEventArgs invokeArgs = (InvokeCompletedEventArgs)arg;
-                this.GetClassListCompleted(this, new GetClassListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ev(this, new GetClassListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -175,10 +175,10 @@ namespace Velnera.Common.DataWS
 
         private void OnGetClassListAllOperationCompleted(object arg)
         {
-            if (this.GetClassListAllCompleted != null)
+            if (this.ew != null)
             {
                 InvokeCompletedEventArgs invokeArgs = (InvokeCompletedEventArgs)arg;
-                this.GetClassListAllCompleted(this, new GetClassListAllCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ew(this, new GetClassListAllCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -206,10 +206,10 @@ namespace Velnera.Common.DataWS
 
         private void OnGetClassListAllIncludeHiddenOperationCompleted(object arg)
         {
-            if (this.GetClassListAllIncludeHiddenCompleted != null)
+            if (this.ey != null)
             {
                 InvokeCompletedEventArgs invokeArgs = (InvokeCompletedEventArgs)arg;
-                this.GetClassListAllIncludeHiddenCompleted(this, new GetClassListAllIncludeHiddenCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ey(this, new GetClassListAllIncludeHiddenCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -237,10 +237,10 @@ namespace Velnera.Common.DataWS
 
         private void OnGetFirstClassInfoByManufacturerNameOperationCompleted(object arg)
         {
-            if (this.GetFirstClassInfoByManufacturerNameCompleted != null)
+            if (this.ez != null)
             {
                 InvokeCompletedEventArgs invokeArgs = (InvokeCompletedEventArgs)arg;
-                this.GetFirstClassInfoByManufacturerNameCompleted(this, new GetFirstClassInfoByManufacturerNameCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ez(this, new GetFirstClassInfoByManufacturerNameCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -268,10 +268,10 @@ namespace Velnera.Common.DataWS
 
         private void OnGetClassList3OperationCompleted(object arg)
         {
-            if (this.GetClassList3Completed != null)
+            if (this.fa != null)
             {
                 InvokeCompletedEventArgs invokeArgs = (InvokeCompletedEventArgs)arg;
-                this.GetClassList3Completed(this, new GetClassList3CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fa(this, new GetClassList3CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -299,10 +299,10 @@ namespace Velnera.Common.DataWS
 
         private void OnGetClassOperationCompleted(object arg)
         {
-            if (this.GetClassCompleted != null)
+            if (this.fb != null)
             {
                 InvokeCompletedEventArgs invokeArgs = (InvokeCompletedEventArgs)arg;
-                this.GetClassCompleted(this, new GetClassCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fb(this, new GetClassCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -330,10 +330,10 @@ namespace Velnera.Common.DataWS
 
         private void OnGetClassAllOperationCompleted(object arg)
         {
-            if (this.GetClassAllCompleted != null)
+            if (this.fc != null)
             {
                 InvokeCompletedEventArgs invokeArgs = (InvokeCompletedEventArgs)arg;
-                this.GetClassAllCompleted(this, new GetClassAllCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fc(this, new GetClassAllCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -361,10 +361,10 @@ namespace Velnera.Common.DataWS
 
         private void OnGetClassInfoByF_Class_IDsOperationCompleted(object arg)
         {
-            if (this.GetClassInfoByF_Class_IDsCompleted != null)
+            if (this.fd != null)
             {
                 InvokeCompletedEventArgs invokeArgs = (InvokeCompletedEventArgs)arg;
-                this.GetClassInfoByF_Class_IDsCompleted(this, new GetClassInfoByF_Class_IDsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fd(this, new GetClassInfoByF_Class_IDsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -392,10 +392,10 @@ namespace Velnera.Common.DataWS
 
         private void OnGetClassLastModifyTimeListAllOperationCompleted(object arg)
         {
-            if (this.GetClassLastModifyTimeListAllCompleted != null)
+            if (this.fe != null)
             {
                 InvokeCompletedEventArgs invokeArgs = (InvokeCompletedEventArgs)arg;
-                this.GetClassLastModifyTimeListAllCompleted(this, new GetClassLastModifyTimeListAllCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fe(this, new GetClassLastModifyTimeListAllCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -423,10 +423,10 @@ namespace Velnera.Common.DataWS
 
         private void OnGetClassLastModifyTimeListOperationCompleted(object arg)
         {
-            if (this.GetClassLastModifyTimeListCompleted != null)
+            if (this.ff != null)
             {
                 InvokeCompletedEventArgs invokeArgs = (InvokeCompletedEventArgs)arg;
-                this.GetClassLastModifyTimeListCompleted(this, new GetClassLastModifyTimeListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.ff(this, new GetClassLastModifyTimeListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -454,10 +454,10 @@ namespace Velnera.Common.DataWS
 
         private void OnGetClassAppendListOperationCompleted(object arg)
         {
-            if (this.GetClassAppendListCompleted != null)
+            if (this.fg != null)
             {
                 InvokeCompletedEventArgs invokeArgs = (InvokeCompletedEventArgs)arg;
-                this.GetClassAppendListCompleted(this, new GetClassAppendListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fg(this, new GetClassAppendListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -485,10 +485,10 @@ namespace Velnera.Common.DataWS
 
         private void OnGetClassAppendList2OperationCompleted(object arg)
         {
-            if (this.GetClassAppendList2Completed != null)
+            if (this.fh != null)
             {
                 InvokeCompletedEventArgs invokeArgs = (InvokeCompletedEventArgs)arg;
-                this.GetClassAppendList2Completed(this, new GetClassAppendList2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fh(this, new GetClassAppendList2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -516,10 +516,10 @@ namespace Velnera.Common.DataWS
 
         private void OnGetClassAppendValueListOperationCompleted(object arg)
         {
-            if (this.GetClassAppendValueListCompleted != null)
+            if (this.fi != null)
             {
                 InvokeCompletedEventArgs invokeArgs = (InvokeCompletedEventArgs)arg;
-                this.GetClassAppendValueListCompleted(this, new GetClassAppendValueListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fi(this, new GetClassAppendValueListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -547,10 +547,10 @@ namespace Velnera.Common.DataWS
 
         private void OnGetClassAppendValueList2OperationCompleted(object arg)
         {
-            if (this.GetClassAppendValueList2Completed != null)
+            if (this.fj != null)
             {
                 InvokeCompletedEventArgs invokeArgs = (InvokeCompletedEventArgs)arg;
-                this.GetClassAppendValueList2Completed(this, new GetClassAppendValueList2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.fj(this, new GetClassAppendValueList2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 

@@ -6,7 +6,6 @@ using System.Runtime.Serialization.Json;
 using System.Xml.Serialization;
 using System.Net.NetworkInformation;
 using Velnera.Utils;
-using Velnera.Utils.Data;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using Velnera.Common.AuthWS;

@@ -3,10 +3,8 @@ using System.Data;
 using System.Xml; 
 using System.Windows.Forms;
 using System.IO; 
-using DevComponents.DotNetBar; 
 
 using Velnera.Common.DataWS;
-using DevComponents.DotNetBar.Controls;
 
 using System.Xml.Serialization;
 using System.Linq;

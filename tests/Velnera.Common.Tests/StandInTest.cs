@@ -18,7 +18,9 @@ namespace Velnera.Common.Tests
     /// </summary>
     public abstract class StandInTest : IDisposable
     {
-        protected const string Url = "http://127.0.0.1:18080/";
+        /// <summary>The stand-in's address and socket port: the settings ServerURL and Port of App.config.</summary>
+        protected static readonly string Url = ConfigurationManager.AppSettings["ServerURL"];
+        protected static readonly int SocketPort = int.Parse(ConfigurationManager.AppSettings["Port"]);
         protected readonly StandInServer Server;
         protected readonly DataLayer2 Data;
 
@@ -35,8 +37,8 @@ namespace Velnera.Common.Tests
 
         protected StandInTest()
         {
-            SQLiteHelper4Cache.DBPath = Path.Combine(Path.GetTempPath(), "velnera-tests-cache.db");
-            Server = StandInServer.Start(18080, 18081, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data.xml"));
+            SQLiteHelper4Cache.DBPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "cache.db");
+            Server = StandInServer.Start(new Uri(Url).Port, SocketPort, Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "data.xml"));
             Data = DataLayer2.getInstance(false, Url, GlobalDefines.SoftwareSubmitFrom.Client, "");
         }
 

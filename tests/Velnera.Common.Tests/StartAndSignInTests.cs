@@ -20,7 +20,7 @@ namespace Velnera.Common.Tests
             Data.SetWebProxy();
             Assert.Equal(DataLayerResult.OK, Data.GetCategoryList());
 
-            Data.ResetServerURL("http://127.0.0.1:18080/WebService/");
+            Data.ResetServerURL(Url + "WebService/");
             Assert.Equal(DataLayerResult.OK, Data.GetCategoryList());
         }
 

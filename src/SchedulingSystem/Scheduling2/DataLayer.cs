@@ -79,8 +79,10 @@ namespace Velnera.Common
                 {
                     return DataLayerResult.AccessDenied;
                 }
-
-
+                if (result == 1)
+                {
+                    return DataLayerResult.Succeeded;
+                }
             }
             catch (Exception exc)
             {

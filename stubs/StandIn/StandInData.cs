@@ -92,7 +92,7 @@ namespace StandIn
             {
                 string p = c.Params[i].Name;
                 object v = c.Args[i];
-                if (v == null || p == "ticket" || Paging.Contains(p)) continue;
+                if (v == null || p == "ticket" || Paging.Contains(p) || (p == "F_isShow" && c.Name.Contains(".ShowHide"))) continue;
                 string col = Column(t, p);
                 if (col == null) continue;
                 List<string> any = Items(v, p != col);

@@ -171,7 +171,6 @@ namespace Velnera.Common
             try
             {
                 byte[] data = ZipUtils.Zipbuffer(ds);
-                m_Ticket = "YOUR_AUTH_TICKET";
                 m_WsData.InsertFactoryProducts3(m_Ticket, data, F_Tenant_ID, F_Create_User_Account, F_Last_Modify_Time);
             }
             catch (Exception ex)

@@ -187,7 +187,6 @@ namespace Velnera.Common
             int result = 0;
             try
             {
-                m_Ticket = "YOUR_AUTH_TICKET";
                 result = m_WsData.ExistWinnerProjects(m_Ticket, F_Tenant_ID, F_QuotationNumber, F_Name, F_Factory_Bidder, F_Create_User_Account);
             }
             catch (Exception ex)

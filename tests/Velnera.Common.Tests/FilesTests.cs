@@ -189,7 +189,8 @@ namespace Velnera.Common.Tests
             Assert.Equal(new[] { "Incoming X", "Outgoing", "Spare" }, Children(Root));
             Assert.Equal(DataLayerResult.HandleFailure, Data.GetTableStructure("T_Nothing", "F_ID"));
 
-            Assert.Equal("OK:2", Data.BuildIndexDB(Id(401)));
+            int shown = Server.Data.Tables["T_Product"].Select("F_Manufacturer_ID = '" + Id(401) + "' and F_isShow = 1").Length;
+            Assert.Equal("OK:" + shown, Data.BuildIndexDB(Id(401)));
             Assert.StartsWith("Error:", Data.BuildIndexDB(Id(499)));
 
             Assert.Equal(DataLayerResult.OK, Data.NewLogin("acme", "zhang", "zhang123"));

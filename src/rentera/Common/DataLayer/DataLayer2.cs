@@ -466,14 +466,14 @@ namespace Velnera.Common
                     var xs = new System.Xml.Serialization.XmlSerializer(typeof(QueryWinnerProjectDTO));
                     var ms = new System.IO.MemoryStream();
                     xs.Serialize(ms, dto);
-                    byte[][] phase2_datas = new byte[][] { System.Text.Encoding.UTF8.GetBytes(m_Ticket), BitConverter.GetBytes(intPageSize), System.Text.Encoding.ASCII.GetBytes(strOrderName), BitConverter.GetBytes(bSortType), ms.ToArray() };
+                    byte[][] phase2_datas = new byte[][] { System.Text.Encoding.UTF8.GetBytes(m_Ticket), BitConverter.GetBytes(intPageSize), BitConverter.GetBytes(intPage), System.Text.Encoding.ASCII.GetBytes(strOrderName), BitConverter.GetBytes(bSortType), ms.ToArray() };
                     ms.Close();
                     socketClient.SendReceive(1, 200, phase2_datas, out moduleId, out resultCode, out datas);
                 }
                 else
                 {
                     byte[][] phase2_datas = new byte[][] { System.Text.Encoding.UTF8.GetBytes(m_Ticket), BitConverter.GetBytes(intPageSize), BitConverter.GetBytes(intPage), System.Text.Encoding.ASCII.GetBytes(strOrderName), BitConverter.GetBytes(bSortType) };
-                    socketClient.SendReceive(1, (ushort)(160), phase2_datas, out moduleId, out resultCode, out datas);
+                    socketClient.SendReceive(1, (ushort)(200), phase2_datas, out moduleId, out resultCode, out datas);
                 }
                 if (datas != null)
                     if (datas.Length > 1)

@@ -798,7 +798,7 @@ namespace Velnera.Common
                 }
                 else
                 {
-                    dsOut = ZipUtils.UnZipbuffer(buffer);
+                    dsOut.Merge(ZipUtils.UnZipbuffer(buffer));
                 }
             }
             catch (Exception e)

@@ -135,16 +135,6 @@ namespace StandIn
             return JsonConvert.SerializeObject(Set(t));
         }
 
-        static string Quote(string s)
-        {
-            return (s ?? "").Replace("'", "''");
-        }
-
-        static bool Same(object column, string value)
-        {
-            return column.ToString().Equals(value ?? "", StringComparison.OrdinalIgnoreCase);
-        }
-
         static bool Empty(object column)
         {
             string s = column.ToString();

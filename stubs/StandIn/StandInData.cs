@@ -237,6 +237,18 @@ namespace StandIn
             return ds;
         }
 
+        /// <summary>A value written into a filter expression's quotes.</summary>
+        static string Quote(object v)
+        {
+            return Convert.ToString(v, CultureInfo.InvariantCulture).Replace("'", "''");
+        }
+
+        /// <summary>Whether a column's value is the given id (ids compare without case).</summary>
+        static bool Same(object column, string value)
+        {
+            return column.ToString().Equals(value ?? "", StringComparison.OrdinalIgnoreCase);
+        }
+
         /// <summary>The rows of a table that match a filter expression.</summary>
         DataTable Rows(string table, string filter, string sort = null)
         {

@@ -153,11 +153,6 @@ namespace StandIn
             return Rows(table, string.Join(" AND ", filter), "F_Order_ID");
         }
 
-        static string Quote(object v)
-        {
-            return v.ToString().Replace("'", "''");
-        }
-
         /// <summary>Whether a row is of the caller's factory.</summary>
         static bool Ours(Call c, DataRow r)
         {

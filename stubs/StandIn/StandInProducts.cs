@@ -94,8 +94,6 @@ namespace StandIn
                 DateTime since = string.IsNullOrEmpty(c.Str("queryTime")) ? DateTime.MinValue : DateTime.Parse(c.Str("queryTime"));
                 return JsonConvert.SerializeObject(Set(Products(r => !r.IsNull("F_Last_Modify_Time") && (DateTime)r["F_Last_Modify_Time"] > since)));
             });
-            Route("GetClassList24Json", c => JsonConvert.SerializeObject(Set(Rows("T_Class",
-                "F_Manufacturer_ID = '" + Quote(c.Str("F_Manufacturer_ID")) + "' and F_IsProduct = " + (int)c.Arg("IsProduct") + " and F_isShow = 1", "F_OrderID"))));
 
             // bulk updates: each row of the zipped data set changes the row with its key
             Route("UpdatePrice", c => Apply("T_Product", Unzip(c), "F_Product_ID", c.Str("F_Class_ID"), false, "F_Price"));
@@ -109,16 +107,6 @@ namespace StandIn
                 foreach (DataRow r in rows) r["F_TypeName"] = c.Str("newName");
                 return rows.Length;
             });
-        }
-
-        static string Quote(string s)
-        {
-            return (s ?? "").Replace("'", "''");
-        }
-
-        static bool Same(object a, string b)
-        {
-            return a.ToString().Equals(b ?? "", StringComparison.OrdinalIgnoreCase);
         }
 
         static bool Has(object a, string b)

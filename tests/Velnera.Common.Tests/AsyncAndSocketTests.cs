@@ -3,6 +3,7 @@ using System.ComponentModel;
 using System.Configuration;
 using System.Data;
 using System.IO;
+using System.Linq;
 using System.Net;
 using System.Reflection;
 using System.Threading;
@@ -111,6 +112,50 @@ namespace Velnera.Common.Tests
                 Assert.Equal(1, count);
                 Assert.NotEqual(ticket, Data.m_Ticket);
                 Assert.Equal(new[] { 110, 110 }, Server.SocketCalls.GetRange(7, Server.SocketCalls.Count - 7));
+            }
+            finally
+            {
+                SwitchSocket(false);
+            }
+        }
+
+        [Fact]
+        public void EverySocketPathGivesItsWebAnswer()
+        {
+            SignInFactory();
+            Func<int, string> id = n => "00000000-0000-0000-0000-" + n.ToString("D12");
+            DataSet ds = null;
+            Func<DataSet, string> xml = d => d == null ? "null" : d.GetXml();
+            Func<DataLayerResult, string, string> answer = (r, data) => r + ":" + data;
+            Tuple<int, Func<string>>[] calls =
+            {
+                Tuple.Create(30, (Func<string>)(() => { Data.DsFrontProduct = new DataSet(); return answer(Data.GetProductListFromIndex(new QueryDTO(), 2, 2), xml(Data.DsFrontProduct) + Data.IntProductCount); })),
+                Tuple.Create(41, (Func<string>)(() => answer(Data.GetProductInfo2("A9F74110", "Schneider Electric", ref ds), xml(ds)))),
+                Tuple.Create(50, (Func<string>)(() => answer(Data.GetData4ProductSelect2(id(501)), xml(Data.DsData4ProductSelect)))),
+                Tuple.Create(60, (Func<string>)(() => answer(Data.GetProductIDs(id(502), out ds), xml(ds)))),
+                Tuple.Create(70, (Func<string>)(() => answer(Data.GetFileDs2(id(503), "", new[] { "Catalog", "Drawing" }, 0, out ds), xml(ds)))),
+                Tuple.Create(120, (Func<string>)(() => { string pid = null; return answer(Data.GetProductID(id(502), "A9F74110", ref pid), pid); })),
+                Tuple.Create(130, (Func<string>)(() => { byte[] b; return answer(Data.GetBinaryFile("Templates/WinnerTemplate.xls", "", out b), Convert.ToBase64String(b ?? new byte[0])); })),
+                Tuple.Create(140, (Func<string>)(() => answer(Data.GetMyManufacturerList(), xml(Data.DsMyManufacturerList)))),
+                Tuple.Create(150, (Func<string>)(() => answer(Data.GetPageFactoryProduct(new QueryFactoryProductDTO(), 2, 2), xml(Data.DsFactoryProduct) + Data.IntFactoryProductCount))),
+                Tuple.Create(160, (Func<string>)(() => answer(Data.GetPageFactoryCabinet(new QueryFactoryCabinetDTO(), 2, 1), xml(Data.DsFactoryCabinet) + Data.IntFactoryCabinetCount))),
+                Tuple.Create(170, (Func<string>)(() => answer(Data.GetPageFactoryDrawer(new QueryFactoryDrawerDTO(), 2, 1), xml(Data.DsFactoryDrawer) + Data.IntFactoryDrawerCount))),
+                Tuple.Create(180, (Func<string>)(() => answer(Data.GetMyProductAndAppendix("5SY6106-7CC", id(100)), xml(Data.DsProductAndAppendix)))),
+                Tuple.Create(200, (Func<string>)(() => answer(Data.GetWinnerProjectList(new QueryWinnerProjectDTO(), 2, 2, "F_QuotationNumber", false), xml(Data.DsWinnerProduct) + Data.IntWinnerProductCount))),
+                Tuple.Create(200, (Func<string>)(() => answer(Data.GetWinnerProjectList(null, 2, 1, "F_QuotationNumber", true), xml(Data.DsWinnerProduct) + Data.IntWinnerProductCount))),
+                Tuple.Create(210, (Func<string>)(() => answer(Data.GetFactoryProductOne2(new QueryFactoryProductDTO { Id = id(1102) }), xml(Data.DsFactoryProductOne)))),
+            };
+            string[] web = calls.Select(c => c.Item2()).ToArray();
+            Assert.Empty(Server.SocketCalls);
+            SwitchSocket(true);
+            try
+            {
+                foreach (var c in calls.Select((c, i) => new { Function = c.Item1, Call = c.Item2, Web = web[i] }))
+                {
+                    Server.SocketCalls.Clear();
+                    Assert.Equal(c.Web, c.Call());
+                    Assert.Contains(c.Function, Server.SocketCalls);
+                }
             }
             finally
             {

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using System.Reflection;
 using Newtonsoft.Json;
 using Velnera.Common.DataWS;
 using Velnera.Utils;
@@ -18,8 +17,6 @@ namespace Velnera.Common.Tests
 
         public FactoryTests()
         {
-            // these are the web paths: the socket transport an earlier test may have turned on stays off
-            typeof(DataLayer2).GetField("_useSocketAsync", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
             SignInFactory();
         }
 

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
-using System.Reflection;
 using Velnera.Common;
 using Velnera.Common.DataWS;
 using Velnera.Utils;
@@ -22,9 +21,6 @@ namespace Velnera.Common.Tests
 
         public ProductTests()
         {
-            // the web paths: no cache, no socket (other tests of this process may have turned them on)
-            Data.IsUseCache = false;
-            typeof(DataLayer2).GetField("_useSocketAsync", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, false);
             // the index search merges into it, and the JSON answer's column types differ from the zipped one's
             Data.DsFrontProduct = new DataSet();
             SignInFactory();

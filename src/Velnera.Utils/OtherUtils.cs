@@ -35,8 +35,8 @@ namespace Velnera.Utils
         /// </summary>
         public static string GetIEProxy()
         {
-            IWebProxy proxy = WebRequest.GetSystemWebProxy();
-            if (proxy == null || proxy.IsBypassed(s_TestUri))
+            IWebProxy proxy = GetWebProxy();
+            if (proxy == null)
             {
                 return "";
             }

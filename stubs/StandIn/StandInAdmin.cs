@@ -30,7 +30,7 @@ namespace StandIn
             {
                 FactoryDTO dto = (FactoryDTO)c.Arg("dto");
                 string factory = c.Str("FactoryId"), id = dto.guid.ToString();
-                if (Suppliers(factory).Any(r => Is(r, "F_Supplier_ID", id) || Is(r, "F_Name", dto.UserName))) return -1;
+                if (Suppliers(factory).Any(r => Same(r["F_Supplier_ID"], id) || Same(r["F_Name"], dto.UserName))) return -1;
                 DataRow row = Data.Tables["T_Supplier"].NewRow();
                 FromUser(row, dto);
                 row["F_Factory_ID"] = factory;
@@ -42,7 +42,7 @@ namespace StandIn
             Route("UpdateSupplier", c =>
             {
                 FactoryDTO dto = (FactoryDTO)c.Arg("dto");
-                DataRow row = Suppliers(c.Str("FactoryId")).FirstOrDefault(r => Is(r, "F_Supplier_ID", dto.guid.ToString()));
+                DataRow row = Suppliers(c.Str("FactoryId")).FirstOrDefault(r => Same(r["F_Supplier_ID"], dto.guid.ToString()));
                 if (row == null) return -1;
                 FromUser(row, dto);
                 row["F_Last_Modify_Time"] = DateTime.Now;
@@ -50,7 +50,7 @@ namespace StandIn
             });
             Route("DeleteSupplier", c =>
             {
-                DataRow row = Suppliers(c.Str("FactoryId")).FirstOrDefault(r => Is(r, "F_Supplier_ID", c.Str("SupplierId")));
+                DataRow row = Suppliers(c.Str("FactoryId")).FirstOrDefault(r => Same(r["F_Supplier_ID"], c.Str("SupplierId")));
                 if (row == null) return -1;
                 row.Table.Rows.Remove(row);
                 return 1;
@@ -69,10 +69,10 @@ namespace StandIn
             {
                 // the discounts of the caller's suppliers that apply to the product (class and inner model)
                 string classId = c.Str("ClassId");
-                DataRow product = Data.Tables["T_Product"].Rows.Cast<DataRow>().FirstOrDefault(r => Is(r, "F_Class_ID", classId) && Is(r, "F_InnerModel", c.Str("innerModel")));
+                DataRow product = Data.Tables["T_Product"].Rows.Cast<DataRow>().FirstOrDefault(r => Same(r["F_Class_ID"], classId) && Same(r["F_InnerModel"], c.Str("innerModel")));
                 DataRow of = product ?? Row("T_Class", "F_Class_ID", classId);
                 string manufacturer = of == null ? null : of["F_Manufacturer_ID"].ToString();
-                return Zip(Table(sd, Discounts(c.Account.TenantId, null).Where(d => Is(d, "F_Class_ID", classId) || (Is(d, "F_Class_ID", "") && Is(d, "F_Manufacturer_ID", manufacturer)))));
+                return Zip(Table(sd, Discounts(c.Account.TenantId, null).Where(d => Same(d["F_Class_ID"], classId) || (Same(d["F_Class_ID"], "") && Same(d["F_Manufacturer_ID"], manufacturer)))));
             });
             Route("GetClassDiscount", c =>
             {
@@ -80,8 +80,8 @@ namespace StandIn
                 List<DataRow> mine = Discounts(c.Str("FactoryId"), c.Str("SupplierId")).ToList();
                 string classId = c.Str("ClassId");
                 DataRow cls = Row("T_Class", "F_Class_ID", classId);
-                DataRow d = mine.FirstOrDefault(r => !string.IsNullOrEmpty(classId) && Is(r, "F_Class_ID", classId))
-                    ?? mine.FirstOrDefault(r => cls != null && Is(r, "F_Class_ID", "") && Is(r, "F_Manufacturer_ID", cls["F_Manufacturer_ID"].ToString()));
+                DataRow d = mine.FirstOrDefault(r => !string.IsNullOrEmpty(classId) && Same(r["F_Class_ID"], classId))
+                    ?? mine.FirstOrDefault(r => cls != null && Same(r["F_Class_ID"], "") && Same(r["F_Manufacturer_ID"], cls["F_Manufacturer_ID"].ToString()));
                 return d == null ? "" : Text(d["F_Discount"]);
             });
             Route("HasSupplierManufacturerDiscount", c => SupplierDiscounts(c, c.Str("ManufacturerId"), "").Count());
@@ -102,8 +102,8 @@ namespace StandIn
             {
                 // every discount of the suppliers the rows name (of their F_Factory_ID, else of the caller's factory)
                 DataTable given = ZipUtils.UnZipbuffer((byte[])c.Arg("buffer")).Tables[0];
-                DataRow[] gone = sd.Rows.Cast<DataRow>().Where(d => given.Rows.Cast<DataRow>().Any(g => Is(d, "F_Supplier_ID", g["F_Supplier_ID"].ToString())
-                    && Is(d, "F_Factory_ID", given.Columns.Contains("F_Factory_ID") ? g["F_Factory_ID"].ToString() : c.Account.TenantId))).ToArray();
+                DataRow[] gone = sd.Rows.Cast<DataRow>().Where(d => given.Rows.Cast<DataRow>().Any(g => Same(d["F_Supplier_ID"], g["F_Supplier_ID"].ToString())
+                    && Same(d["F_Factory_ID"], given.Columns.Contains("F_Factory_ID") ? g["F_Factory_ID"].ToString() : c.Account.TenantId))).ToArray();
                 foreach (DataRow r in gone) sd.Rows.Remove(r);
                 return gone.Length;
             });
@@ -115,18 +115,18 @@ namespace StandIn
             NoTicket("GetClassDiscount", "-1");
 
             // public discounts, newest first
-            Route("GetClassDiscount4Page", c => Zip(Page(PublicDiscounts(r => Is(r, "F_Class_ID", c.Str("F_Class_ID"))), c)));
-            Route("GetPublicClassDiscountALL", c => Zip(PublicDiscounts(r => Is(r, "F_Class_ID", c.Str("F_Class_ID")))));
-            Route("GetPublicManufacturerDiscountALL", c => Zip(PublicDiscounts(r => Is(r, "F_Manufacturer_ID", c.Str("F_Manufacturer_ID")))));
+            Route("GetClassDiscount4Page", c => Zip(Page(PublicDiscounts(r => Same(r["F_Class_ID"], c.Str("F_Class_ID"))), c)));
+            Route("GetPublicClassDiscountALL", c => Zip(PublicDiscounts(r => Same(r["F_Class_ID"], c.Str("F_Class_ID")))));
+            Route("GetPublicManufacturerDiscountALL", c => Zip(PublicDiscounts(r => Same(r["F_Manufacturer_ID"], c.Str("F_Manufacturer_ID")))));
             Route("GetPublicDiscountALLByTime", c => Zip(PublicDiscounts(r =>
                 (DateTime)r["F_Last_Modify_Time"] >= (DateTime)c.Arg("startTime") && (DateTime)r["F_Last_Modify_Time"] <= (DateTime)c.Arg("endTime"))));
 
             // factories (tenants); a factory belongs to the tenant account F_Tenant_Login_ID, or to itself
             DataTable tenants = Data.Tables["T_Tenant"];
-            Route("GetOneFactoryByName", c => Zip(Table(tenants, tenants.Rows.Cast<DataRow>().Where(r => Is(r, "F_Name", c.Str("F_Name"))))));
+            Route("GetOneFactoryByName", c => Zip(Table(tenants, tenants.Rows.Cast<DataRow>().Where(r => Same(r["F_Name"], c.Str("F_Name"))))));
             Route("GetAllFactory", c => Zip(tenants));
             Route("GetMyAllFactory", c => Zip(Table(tenants, tenants.Rows.Cast<DataRow>().Where(r =>
-                Is(r, r.IsNull("F_Tenant_Login_ID") || r["F_Tenant_Login_ID"].ToString() == "" ? "F_Login_ID" : "F_Tenant_Login_ID", c.Str("F_Tenant_Login_ID"))))));
+                Same(r[r.IsNull("F_Tenant_Login_ID") || r["F_Tenant_Login_ID"].ToString() == "" ? "F_Login_ID" : "F_Tenant_Login_ID"], c.Str("F_Tenant_Login_ID"))))));
             Route("GetFactoryListByPage", c => Zip(Page(tenants, c)));
             Route("GetFactoryListCount", c => tenants.Rows.Count);
             Route("InsertFactory", c => InsertUser(c, tenants));
@@ -189,26 +189,21 @@ namespace StandIn
             NoTicket("GetSysUser", "-1");
         }
 
-        static bool Is(DataRow r, string column, string value)
-        {
-            return string.Equals(r[column].ToString(), value ?? "", StringComparison.OrdinalIgnoreCase);
-        }
-
         IEnumerable<DataRow> Suppliers(string factory)
         {
-            return Data.Tables["T_Supplier"].Rows.Cast<DataRow>().Where(r => Is(r, "F_Factory_ID", factory));
+            return Data.Tables["T_Supplier"].Rows.Cast<DataRow>().Where(r => Same(r["F_Factory_ID"], factory));
         }
 
         IEnumerable<DataRow> Discounts(string factory, string supplier)
         {
-            return Data.Tables["T_SupplierDiscount"].Rows.Cast<DataRow>().Where(r => Is(r, "F_Factory_ID", factory) && (supplier == null || Is(r, "F_Supplier_ID", supplier)));
+            return Data.Tables["T_SupplierDiscount"].Rows.Cast<DataRow>().Where(r => Same(r["F_Factory_ID"], factory) && (supplier == null || Same(r["F_Supplier_ID"], supplier)));
         }
 
         /// <summary>The discounts of the call's factory and supplier for a class ("": none) of a manufacturer (null: any).</summary>
         IEnumerable<DataRow> SupplierDiscounts(Call c, string manufacturer, string classId)
         {
-            return Discounts(c.Str("FactoryId"), c.Str("SupplierId")).Where(r => Is(r, "F_Class_ID", classId)
-                && (string.IsNullOrEmpty(manufacturer) || Is(r, "F_Manufacturer_ID", manufacturer)));
+            return Discounts(c.Str("FactoryId"), c.Str("SupplierId")).Where(r => Same(r["F_Class_ID"], classId)
+                && (string.IsNullOrEmpty(manufacturer) || Same(r["F_Manufacturer_ID"], manufacturer)));
         }
 
         /// <summary>Sets the supplier's discount for the manufacturer or class, adding it when it has none.</summary>
@@ -272,7 +267,7 @@ namespace StandIn
             int found = 0;
             foreach (DataRow g in rows)
             {
-                DataRow row = t.Rows.Cast<DataRow>().FirstOrDefault(r => Is(r, key, g[key].ToString()));
+                DataRow row = t.Rows.Cast<DataRow>().FirstOrDefault(r => Same(r[key], g[key].ToString()));
                 if (row == null) continue;
                 foreach (DataColumn col in given.Columns)
                 {

@@ -87,7 +87,7 @@ namespace StandIn
                 F_HideSensitiveInformation = c.Account.Row["F_HideSensitiveInformation"].ToString()
             };
             routes["SCAuthService.GetTenantOne"] = c => c.Account == null ? null
-                : Zip(Rows("T_Tenant", "F_Tenant_ID = '" + c.Str("F_Tenant_ID").Replace("'", "''") + "'"));
+                : Zip(Rows("T_Tenant", "F_Tenant_ID = '" + Quote(c.Str("F_Tenant_ID")) + "'"));
         }
 
         DataRow Row(string table, string column, string value)

@@ -55,7 +55,7 @@ namespace StandIn
                     foreach (DataRow r in gone) t.Rows.Remove(r);
                     return Done(c, gone.Length > 0 ? 1 : 0);
                 default:
-                    DataTable shown = Select(t, c);
+                    DataTable shown = Select(t, c, "F_isShow");
                     foreach (DataRow r in shown.Rows) Find(t, r)["F_isShow"] = c.Arg("F_isShow");
                     return Done(c, shown.Rows.Count > 0 ? 1 : 0);
             }
@@ -84,15 +84,15 @@ namespace StandIn
             return n;
         }
 
-        /// <summary>The rows whose columns equal the call's arguments of the same name, of the caller's factory.</summary>
-        DataTable Select(DataTable t, Call c)
+        /// <summary>The rows whose columns equal the call's arguments of the same name (but the one excepted), of the caller's factory.</summary>
+        DataTable Select(DataTable t, Call c, string except = null)
         {
             IEnumerable<DataRow> rows = t.Rows.Cast<DataRow>();
             for (int i = 0; i < c.Params.Length; i++)
             {
                 string p = c.Params[i].Name;
                 object v = c.Args[i];
-                if (v == null || p == "ticket" || Paging.Contains(p) || (p == "F_isShow" && c.Name.Contains(".ShowHide"))) continue;
+                if (v == null || p == "ticket" || p == except || Paging.Contains(p)) continue;
                 string col = Column(t, p);
                 if (col == null) continue;
                 List<string> any = Items(v, p != col);
@@ -247,6 +247,12 @@ namespace StandIn
         static bool Same(object column, string value)
         {
             return column.ToString().Equals(value ?? "", StringComparison.OrdinalIgnoreCase);
+        }
+
+        /// <summary>Whether a column's value contains the text (without case).</summary>
+        static bool Has(object column, string text)
+        {
+            return column.ToString().IndexOf(text ?? "", StringComparison.OrdinalIgnoreCase) >= 0;
         }
 
         /// <summary>The rows of a table that match a filter expression.</summary>

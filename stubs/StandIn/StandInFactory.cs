@@ -77,7 +77,7 @@ namespace StandIn
                 FactoryInventoryDTO d = (FactoryInventoryDTO)c.Arg("dto");
                 if (d == null || string.IsNullOrEmpty(d.ProductID)) return -2;
                 string factory = d.FactoryID == Guid.Empty ? c.Account.TenantId : d.FactoryID.ToString();
-                DataRow old = Stock(factory).FirstOrDefault(r => r["F_Product_ID"].ToString().Equals(d.ProductID, StringComparison.OrdinalIgnoreCase));
+                DataRow old = Stock(factory).FirstOrDefault(r => Same(r["F_Product_ID"], d.ProductID));
                 if (old != null) return (int)old["F_Inventory_ID"];
                 DataTable t = Data.Tables["T_FactoryInventory"];
                 DataRow row = t.NewRow();
@@ -110,7 +110,7 @@ namespace StandIn
                 int n = 0;
                 foreach (string id in (string[])c.Arg("FactoryInventoryArr") ?? new string[0])
                 {
-                    DataRow r = Stock(c.Account.TenantId).FirstOrDefault(x => x["F_Product_ID"].ToString().Equals(id, StringComparison.OrdinalIgnoreCase));
+                    DataRow r = Stock(c.Account.TenantId).FirstOrDefault(x => Same(x["F_Product_ID"], id));
                     if (r == null) continue;
                     r["F_Instock"] = (int)r["F_Instock"] - 1;
                     n++;
@@ -156,7 +156,7 @@ namespace StandIn
         /// <summary>Whether a row is of the caller's factory.</summary>
         static bool Ours(Call c, DataRow r)
         {
-            return r["F_Factory_ID"].ToString().Equals(c.Account.TenantId, StringComparison.OrdinalIgnoreCase);
+            return Same(r["F_Factory_ID"], c.Account.TenantId);
         }
 
         static string Login(Call c)
@@ -210,7 +210,7 @@ namespace StandIn
         IEnumerable<DataRow> Stock(string factory)
         {
             return Data.Tables["T_FactoryInventory"].Rows.Cast<DataRow>()
-                .Where(r => r["F_Factory_ID"].ToString().Equals(factory ?? "", StringComparison.OrdinalIgnoreCase))
+                .Where(r => Same(r["F_Factory_ID"], factory))
                 .OrderBy(r => (int)r["F_Inventory_ID"]).ToList();
         }
 
@@ -222,7 +222,7 @@ namespace StandIn
             {
                 DataRow p = Row("T_Product", "F_Product_ID", r["F_Product_ID"].ToString());
                 DataRow k = p == null ? null : Row("T_Class", "F_Class_ID", p["F_Class_ID"].ToString());
-                return (string.IsNullOrEmpty(q.KeyWord) || r["F_Model"].ToString().IndexOf(q.KeyWord, StringComparison.OrdinalIgnoreCase) >= 0)
+                return (string.IsNullOrEmpty(q.KeyWord) || Has(r["F_Model"], q.KeyWord))
                     && Is(q.ManufacturerId, p, "F_Manufacturer_ID") && Is(q.ClassId, p, "F_Class_ID") && Is(q.CategoryId, k, "F_Category_ID");
             });
             return Table(Data.Tables["T_FactoryInventory"], rows);
@@ -230,7 +230,7 @@ namespace StandIn
 
         static bool Is(string wanted, DataRow r, string column)
         {
-            return string.IsNullOrEmpty(wanted) || (r != null && r[column].ToString().Equals(wanted, StringComparison.OrdinalIgnoreCase));
+            return string.IsNullOrEmpty(wanted) || (r != null && Same(r[column], wanted));
         }
     }
 }

@@ -282,7 +282,7 @@ namespace StandIn
         /// <summary>A filter expression "column = 'value'".</summary>
         static string Eq(string column, string value)
         {
-            return column + " = '" + (value ?? "").Replace("'", "''") + "'";
+            return column + " = '" + Quote(value ?? "") + "'";
         }
 
         /// <summary>Removes the rows of a table that match a filter; answers how many.</summary>
@@ -412,7 +412,7 @@ namespace StandIn
         {
             QueryWinnerFileDTO q = (QueryWinnerFileDTO)c.Arg("dto") ?? new QueryWinnerFileDTO();
             IEnumerable<DataRow> rows = Data.Tables["T_WinnerFile"].Select(Eq("F_Factory_ID", c.Account.TenantId), "F_Create_Time");
-            if (!string.IsNullOrEmpty(q.FileName)) rows = rows.Where(r => r["F_FileName"].ToString().IndexOf(q.FileName, StringComparison.OrdinalIgnoreCase) >= 0);
+            if (!string.IsNullOrEmpty(q.FileName)) rows = rows.Where(r => Has(r["F_FileName"], q.FileName));
             if (!string.IsNullOrEmpty(q.FolderName)) rows = rows.Where(r => r["F_FolderName"].ToString() == Norm(q.FolderName));
             if (q.CreateTimeFrom != null) rows = rows.Where(r => (DateTime)r["F_Create_Time"] >= q.CreateTimeFrom);
             if (q.CreateTimeTo != null) rows = rows.Where(r => (DateTime)r["F_Create_Time"] <= q.CreateTimeTo);

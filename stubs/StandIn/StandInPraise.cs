@@ -71,13 +71,13 @@ namespace StandIn
             });
             Route("GetVisitCount4ClassAndManufacturer", c => Zip(Visits(Data.Tables["T_VisitCount"].Rows.Cast<DataRow>())));
             Route("GetMyVisitCount4ClassAndManufacturer", c => Zip(Visits(Data.Tables["T_VisitCount"].Rows.Cast<DataRow>()
-                .Where(r => r["F_Factory_ID"].ToString().Equals(c.Str("F_Factory_ID"), StringComparison.OrdinalIgnoreCase)))));
+                .Where(r => Same(r["F_Factory_ID"], c.Str("F_Factory_ID"))))));
         }
 
         /// <summary>The rows of the table about the call's product.</summary>
         IEnumerable<DataRow> Of(string table, Call c)
         {
-            return Data.Tables[table].Rows.Cast<DataRow>().Where(r => r["F_Product_ID"].ToString().Equals(c.Str("F_Product_ID"), StringComparison.OrdinalIgnoreCase));
+            return Data.Tables[table].Rows.Cast<DataRow>().Where(r => Same(r["F_Product_ID"], c.Str("F_Product_ID")));
         }
 
         /// <summary>The praises made between dDateTimeFrom and dDateTimeTo (an empty bound is open).</summary>

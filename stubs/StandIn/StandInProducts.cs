@@ -109,11 +109,6 @@ namespace StandIn
             });
         }
 
-        static bool Has(object a, string b)
-        {
-            return a.ToString().IndexOf(b ?? "", StringComparison.OrdinalIgnoreCase) >= 0;
-        }
-
         DataTable Products(Func<DataRow, bool> where)
         {
             DataTable t = Data.Tables["T_Product"];

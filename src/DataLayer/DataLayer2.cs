@@ -76,7 +76,7 @@ namespace Velnera.Common
         public int IntManufacturerCount;
         public System.Data.DataSet DsManufacturerCache;
 
-        public DataLayer m_DataLayer = new DataLayer();
+        public DataLayer m_DataLayer;
         public bool bIsManage;
         public bool bIsIndividual;
 

@@ -49,7 +49,8 @@ namespace StandIn
                 return dto;
             };
             routes["AuthService.GetServerTime"] = c => DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss");
-            routes["AuthService.AutoUpdate"] = c => c.Account == null ? "0" : "1";
+            noTicket["AuthService.AutoUpdate"] = "0";
+            routes["AuthService.AutoUpdate"] = c => "1";
             routes["AuthService.RemoveMemCacheUser"] = c =>
             {
                 string ticket = c.Str("ticket");

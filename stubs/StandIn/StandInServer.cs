@@ -224,7 +224,7 @@ namespace StandIn
 
         static object Default(Type t)
         {
-            return t.IsValueType ? Activator.CreateInstance(t) : null;
+            return t.IsValueType && t != typeof(void) ? Activator.CreateInstance(t) : null;
         }
 
         XmlSerializer Serializer(Type type, string root)

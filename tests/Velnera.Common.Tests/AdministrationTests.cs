@@ -181,7 +181,6 @@ namespace Velnera.Common.Tests
             Server.ForgetTickets();
             Assert.Equal(DataLayerResult.OK, Data.UpdateFactoryDatas(rows));
 
-            Data.CurrentBaseUserDTO.SubLoginId = null;
             Assert.Equal(DataLayerResult.OK, Data.Login("delta", "delta123", 1));
             Assert.Equal("030-1", Data.CurrentFactoryDTO.Tel);
             Assert.Equal("Zhao Liu", Data.CurrentFactoryDTO.Contact);
@@ -198,7 +197,6 @@ namespace Velnera.Common.Tests
         [Fact]
         public void UnLockFactoryLetsALockedFactorySignInAgain()
         {
-            Data.CurrentBaseUserDTO.SubLoginId = null;
             Assert.Equal(DataLayerResult.ACCOUNT_LOCKED, Data.Login("volt", "volt123", 1));
             Assert.Equal(DataLayerResult.OK, Data.Login("admin", "admin123", 0));
             Data.GetOneFactoryByName("Volt Switchgear");

@@ -18,8 +18,8 @@ namespace Velnera.Common.Tests
     /// </summary>
     public abstract class StandInTest : IDisposable
     {
-        /// <summary>The stand-in's address and socket port: the settings ServerURL and Port of App.config.</summary>
-        protected static readonly string Url = ConfigurationManager.AppSettings["ServerURL"];
+        /// <summary>The stand-in's address and socket port: the settings StandInURL and Port of App.config (nothing listens at ServerURL).</summary>
+        protected static readonly string Url = ConfigurationManager.AppSettings["StandInURL"];
         protected static readonly int SocketPort = int.Parse(ConfigurationManager.AppSettings["Port"]);
         protected readonly StandInServer Server;
         protected readonly DataLayer2 Data;
@@ -45,7 +45,6 @@ namespace Velnera.Common.Tests
         /// <summary>Signs in as the factory "acme" of the stand-in's data.</summary>
         protected void SignInFactory()
         {
-            Data.CurrentBaseUserDTO.SubLoginId = null; // a member of an earlier NewLogin in this process
             Assert.Equal(DataLayerResult.OK, Data.Login("acme", "acme123", 1));
         }
 

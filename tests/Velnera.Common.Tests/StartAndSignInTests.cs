@@ -17,6 +17,8 @@ namespace Velnera.Common.Tests
 
             DataLayer2 same = DataLayer2.getInstance(false, "", GlobalDefines.SoftwareSubmitFrom.Client, "");
             Assert.Same(Data, same);
+            Assert.Equal(DataLayerResult.NetworkFailure, Data.GetCategoryList());
+            DataLayer2.getInstance(false, Url, GlobalDefines.SoftwareSubmitFrom.Client, "");
             Data.SetWebProxy();
             Assert.Equal(DataLayerResult.OK, Data.GetCategoryList());
 
@@ -74,6 +76,8 @@ namespace Velnera.Common.Tests
 
             Assert.Equal(DataLayerResult.PASSWORD_ERROR, Data.NewLogin("acme", "zhang", "wrong"));
             Assert.Equal(DataLayerResult.AUTH_ERROR, Data.NewLogin("acme", "nobody", "x"));
+            SignInFactory();
+            Assert.Equal("Acme Electric", Data.CurrentFactoryDTO.UserName);
         }
 
         [Fact]
@@ -91,6 +95,7 @@ namespace Velnera.Common.Tests
             Assert.True(Math.Abs((DateTime.Now - time).TotalMinutes) < 1);
 
             string result;
+            Server.ForgetTickets();
             Assert.Equal(DataLayerResult.OK, Data.AutoUpdate(new byte[] { 1, 2 }, out result));
             Assert.Equal("1", result);
 
@@ -102,6 +107,8 @@ namespace Velnera.Common.Tests
             Data.RemoveFactoryMemCacheUser();
             Assert.Equal(DataLayerResult.OK, Data.GetCategoryList());
             Assert.NotEqual(ticket, Data.m_Ticket);
+            Assert.Equal(DataLayerResult.PASSWORD_ERROR, Data.Login("admin", "wrong", 0));
+            Data.RemoveFactoryMemCacheUser();
         }
     }
 }

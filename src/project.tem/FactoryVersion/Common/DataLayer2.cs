@@ -516,6 +516,7 @@ namespace Velnera.Common
             this.CurrentBaseUserDTO.LoginId = LoginId;
             this.CurrentBaseUserDTO.Passwords = Passwords;
             this.CurrentBaseUserDTO.UserType = UserType;
+            this.CurrentBaseUserDTO.SubLoginId = null;
             DataLayerResult r = this.GetAuthorizationTicket();
             if (r != DataLayerResult.OK)
             {

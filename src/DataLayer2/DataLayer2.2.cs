@@ -912,7 +912,6 @@ namespace Velnera.Common
                         }
                         dr["F_Model"] = dr["F_Model"] + "≌" + dr["F_Manufacturer_Name"].ToString().Trim();
                     }
-                    ds.Clear();
                     ds.Merge(ds2);
                 }
             }

@@ -8,6 +8,7 @@ using System;
 using System.Collections.Generic;
 using System.Data;
 using System.Linq;
+using Newtonsoft.Json;
 using Velnera.Common.DataWS;
 using Velnera.Utils;
 
@@ -116,6 +117,7 @@ namespace StandIn
 
             // public discounts, newest first
             Route("GetClassDiscount4Page", c => Zip(Page(PublicDiscounts(r => Same(r["F_Class_ID"], c.Str("F_Class_ID"))), c)));
+            Route("GetClassDiscount4Page4Json", c => JsonConvert.SerializeObject(Set(Page(PublicDiscounts(r => Same(r["F_Class_ID"], c.Str("F_Class_ID"))), c))));
             Route("GetPublicClassDiscountALL", c => Zip(PublicDiscounts(r => Same(r["F_Class_ID"], c.Str("F_Class_ID")))));
             Route("GetPublicManufacturerDiscountALL", c => Zip(PublicDiscounts(r => Same(r["F_Manufacturer_ID"], c.Str("F_Manufacturer_ID")))));
             Route("GetPublicDiscountALLByTime", c => Zip(PublicDiscounts(r =>

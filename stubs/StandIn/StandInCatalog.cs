@@ -65,6 +65,10 @@ namespace StandIn
                 foreach (DataRow r in rows) r["F_Issue_Date"] = DateTime.Parse(c.Str("F_Issue_Date"));
                 return rows.Length;
             });
+            // a manufacturer's issue date: the latest of its products', "" when none has one
+            Route("GetManufacturerIssueDate", c => Data.Tables["T_Product"].Rows.Cast<DataRow>()
+                .Where(r => Same(r["F_Manufacturer_ID"], c.Str("ManufacturerId")) && !r.IsNull("F_Issue_Date"))
+                .Select(r => (DateTime?)r["F_Issue_Date"]).Max()?.ToString("yyyy-MM-dd HH:mm:ss") ?? "");
             Route("GetClassFile", c => Files(r => Same(r["F_Class_ID"], c.Str("F_Class_ID")), c));
 
             // categories

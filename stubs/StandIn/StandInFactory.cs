@@ -32,6 +32,13 @@ namespace StandIn
             }
             Route("GetPageFactoryProduct2Json", c => JsonConvert.SerializeObject(Set(Page(Query(c, "T_FactoryProduct",
                 JsonConvert.DeserializeObject<QueryFactoryProductDTO>(c.Str("dtoJson") ?? "")), c))));
+            routes["DataService.GetPageFactoryProductJson"] = routes["DataService.GetPageFactoryProduct2Json"];
+            // users' uploads (UGC) are the factory products: the uploader is the factory, the brand the manufacturer name
+            Route("GetUGCBrandCount", c => Uploads(c).Select(r => r["F_Manufacturer_Name"].ToString()).Distinct().Count());
+            Route("GetUGCUploaderCount", c => Uploads(c).Select(r => r["F_Factory_ID"].ToString()).Distinct().Count());
+            // the top maxResult uploaders: by their number of products, and (…2) by their latest issue date
+            Route("GetTopUpdateUserJson", c => TopUploaders(c, g => g.Count()));
+            Route("GetTopUpdateUserJson2", c => TopUploaders(c, g => g.Max(r => r.IsNull("F_Issue_Date") ? DateTime.MinValue : (DateTime)r["F_Issue_Date"]).Ticks));
             Route("BatGetFactoryProduct", c =>
             {
                 DataTable all = Data.Tables["T_FactoryProduct"].Clone();
@@ -151,6 +158,31 @@ namespace StandIn
             }
             filter.Add("F_Factory_ID = '" + Quote(factory) + "'");
             return Rows(table, string.Join(" AND ", filter), "F_Order_ID");
+        }
+
+        /// <summary>The factory products issued between dDateTimeFrom and dDateTimeTo (an empty one sets no bound).</summary>
+        IEnumerable<DataRow> Uploads(Call c)
+        {
+            string from = c.Str("dDateTimeFrom"), to = c.Str("dDateTimeTo");
+            return Data.Tables["T_FactoryProduct"].Rows.Cast<DataRow>().Where(r => !r.IsNull("F_Issue_Date")
+                && (string.IsNullOrEmpty(from) || (DateTime)r["F_Issue_Date"] >= DateTime.Parse(from, CultureInfo.InvariantCulture))
+                && (string.IsNullOrEmpty(to) || (DateTime)r["F_Issue_Date"] <= DateTime.Parse(to, CultureInfo.InvariantCulture)));
+        }
+
+        /// <summary>As JSON, the maxResult factories with products, highest rank first: id, name and number of products.</summary>
+        string TopUploaders(Call c, Func<IEnumerable<DataRow>, long> rank)
+        {
+            DataTable t = new DataTable("T_TopUpdateUser");
+            t.Columns.Add("F_Factory_ID");
+            t.Columns.Add("F_Name");
+            t.Columns.Add("F_Count", typeof(int));
+            foreach (IGrouping<string, DataRow> g in Data.Tables["T_FactoryProduct"].Rows.Cast<DataRow>()
+                .GroupBy(r => r["F_Factory_ID"].ToString()).OrderByDescending(g => rank(g)).Take((int)c.Arg("maxResult")))
+            {
+                DataRow tenant = Row("T_Tenant", "F_Tenant_ID", g.Key);
+                t.Rows.Add(g.Key, tenant == null ? "" : tenant["F_Name"], g.Count());
+            }
+            return JsonConvert.SerializeObject(Set(t));
         }
 
         /// <summary>Whether a row is of the caller's factory.</summary>

@@ -50,8 +50,9 @@ namespace StandIn
             Route("GetProductIDs2", c => Zip(Select(Data.Tables["T_Product"], c).DefaultView.ToTable(false, "F_Product_ID", "F_InnerModel")));
             Route("GetProductID", c =>
             {
+                // not found: an empty id, the answer the socket service can give too
                 DataTable rows = Select(Data.Tables["T_Product"], c);
-                return rows.Rows.Count == 0 ? null : rows.Rows[0]["F_Product_ID"].ToString();
+                return rows.Rows.Count == 0 ? "" : rows.Rows[0]["F_Product_ID"].ToString();
             });
 
             // replacement products: the products that T_ReplaceProduct names for a manufacturer's model

@@ -48,6 +48,19 @@ namespace Velnera.Common.Tests
             });
             Assert.Equal(1, praises.Result);
 
+            GetPageFactoryProduct2JsonCompletedEventArgs page = Await<GetPageFactoryProduct2JsonCompletedEventArgs>(done =>
+            {
+                ws.GetPageFactoryProduct2JsonCompleted += (s, e) => done(e);
+                ws.GetPageFactoryProduct2JsonAsync(ticket, "{}", 2, 1);
+            });
+            Assert.Equal(2, JsonConvert.DeserializeObject<DataSet>(page.Result).Tables[0].Rows.Count);
+            GetPageFactoryProductJsonCompletedEventArgs lastPage = Await<GetPageFactoryProductJsonCompletedEventArgs>(done =>
+            {
+                ws.GetPageFactoryProductJsonCompleted += (s, e) => done(e);
+                ws.GetPageFactoryProductJsonAsync(ticket, "{}", 2, 2);
+            });
+            Assert.Equal(1, JsonConvert.DeserializeObject<DataSet>(lastPage.Result).Tables[0].Rows.Count);
+
             // a call that cannot reach its server raises the event with the error
             ws.Url = "http://127.0.0.1:1/WebService/DataService.asmx";
             GetFactoryDrawerCountCompletedEventArgs failed = Await<GetFactoryDrawerCountCompletedEventArgs>(done =>
@@ -135,6 +148,7 @@ namespace Velnera.Common.Tests
                 Tuple.Create(60, (Func<string>)(() => answer(Data.GetProductIDs(id(502), out ds), xml(ds)))),
                 Tuple.Create(70, (Func<string>)(() => answer(Data.GetFileDs2(id(503), "", new[] { "Catalog", "Drawing" }, 0, out ds), xml(ds)))),
                 Tuple.Create(120, (Func<string>)(() => { string pid = null; return answer(Data.GetProductID(id(502), "A9F74110", ref pid), pid); })),
+                Tuple.Create(120, (Func<string>)(() => { string pid = null; return answer(Data.GetProductID(id(502), "NOSUCH", ref pid), pid); })),
                 Tuple.Create(130, (Func<string>)(() => { byte[] b; return answer(Data.GetBinaryFile("Templates/WinnerTemplate.xls", "", out b), Convert.ToBase64String(b ?? new byte[0])); })),
                 Tuple.Create(140, (Func<string>)(() => answer(Data.GetMyManufacturerList(), xml(Data.DsMyManufacturerList)))),
                 Tuple.Create(150, (Func<string>)(() => answer(Data.GetPageFactoryProduct(new QueryFactoryProductDTO(), 2, 2), xml(Data.DsFactoryProduct) + Data.IntFactoryProductCount))),

@@ -170,9 +170,10 @@ namespace Velnera.Common.Tests
             Assert.Equal(DataLayerResult.OK, Data.GetMyProductAndAppendix("5SY6106-7CC", Acme));
             Assert.Equal(new[] { "5ST3010" }, Column(Data.DsProductAndAppendix.Tables[1], "F_Model"));
 
-            // a model asked without its manufacturer comes back as "model≌", and each with "model≌short name"
+            // each comes back as "model≌full name" and "model≌short name", one asked without its manufacturer also as "model≌"; the appendixes stay
             Assert.Equal(DataLayerResult.OK, Data.GetMyProductAndAppendixs(new List<string> { "A9F74106≌", "5SY6106-7CC≌Siemens" }, Acme));
-            Assert.Equal(new[] { "A9F74106≌", "A9F74106≌SE", "5SY6106-7CC≌SI" }, Column(Data.DsProductAndAppendix.Tables[0], "F_Model"));
+            Assert.Equal(new[] { "A9F74106≌Schneider Electric", "5SY6106-7CC≌Siemens", "A9F74106≌", "A9F74106≌SE", "5SY6106-7CC≌SI" }, Column(Data.DsProductAndAppendix.Tables[0], "F_Model"));
+            Assert.Equal(new[] { "A9N26924", "A9N26946", "5ST3010" }, Column(Data.DsProductAndAppendix.Tables[1], "F_Model"));
         }
 
         [Fact]
@@ -193,8 +194,8 @@ namespace Velnera.Common.Tests
         public void AProductThatIsNotThereIsAnEmptyAnswer()
         {
             string id = "x";
-            Assert.Equal(DataLayerResult.OK, Data.GetProductID(IC65N, "NOSUCH", ref id));
-            Assert.Null(id);
+            Assert.Equal(DataLayerResult.ConnectionFailed, Data.GetProductID(IC65N, "NOSUCH", ref id));
+            Assert.Equal("", id);
             Assert.Equal(DataLayerResult.OK, Data.GetProductInfo(IC65N, "NOSUCH"));
             Assert.Equal(0, Data.DsProduct.Tables[0].Rows.Count);
 

@@ -1333,10 +1333,10 @@ namespace Velnera.Common.DataWS {
         }
         
         /// <remarks/>
-        public DataLayerResult Result {
+        public int Result {
             get {
                 this.RaiseExceptionIfNecessary();
-                return ((DataLayerResult)(this.results[0]));
+                return ((int)(this.results[0]));
             }
         }
     }
@@ -1839,10 +1839,10 @@ namespace Velnera.Common.DataWS {
         }
         
         /// <remarks/>
-        public DataLayerResult Result {
+        public byte[] Result {
             get {
                 this.RaiseExceptionIfNecessary();
-                return ((DataLayerResult)(this.results[0]));
+                return ((byte[])(this.results[0]));
             }
         }
     }
@@ -2125,10 +2125,10 @@ namespace Velnera.Common.DataWS {
         }
         
         /// <remarks/>
-        public DataLayerResult Result {
+        public string Result {
             get {
                 this.RaiseExceptionIfNecessary();
-                return ((DataLayerResult)(this.results[0]));
+                return ((string)(this.results[0]));
             }
         }
     }
@@ -2345,10 +2345,10 @@ namespace Velnera.Common.DataWS {
         }
         
         /// <remarks/>
-        public DataLayerResult Result {
+        public int Result {
             get {
                 this.RaiseExceptionIfNecessary();
-                return ((DataLayerResult)(this.results[0]));
+                return ((int)(this.results[0]));
             }
         }
     }
@@ -2499,10 +2499,10 @@ namespace Velnera.Common.DataWS {
         }
         
         /// <remarks/>
-        public DataLayerResult Result {
+        public int Result {
             get {
                 this.RaiseExceptionIfNecessary();
-                return ((DataLayerResult)(this.results[0]));
+                return ((int)(this.results[0]));
             }
         }
     }

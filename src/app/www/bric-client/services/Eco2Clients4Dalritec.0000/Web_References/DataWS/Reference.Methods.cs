@@ -743,6 +743,17 @@ namespace Velnera.Common.DataWS {
         }
         
         /// <remarks/>
+        [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/GetPageFactoryProductJson", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
+        public string GetPageFactoryProductJson(string ticket, string dtoJson, int intPageSize, int intPage) {
+            object[] results = this.Invoke("GetPageFactoryProductJson", new object[] {
+                        ticket,
+                        dtoJson,
+                        intPageSize,
+                        intPage});
+            return ((string)(results[0]));
+        }
+        
+        /// <remarks/>
         [System.Web.Services.Protocols.SoapDocumentMethodAttribute("http://tempuri.org/GetPageFactoryProducts", RequestNamespace="http://tempuri.org/", ResponseNamespace="http://tempuri.org/", Use=System.Web.Services.Description.SoapBindingUse.Literal, ParameterStyle=System.Web.Services.Protocols.SoapParameterStyle.Wrapped)]
         [return: System.Xml.Serialization.XmlElementAttribute(DataType="base64Binary")]
         public byte[] GetPageFactoryProducts(string ticket, QueryWinnerFileDTO dto, string displayUserId, int intPageSize, int intPage, string orderName, bool orderType) {

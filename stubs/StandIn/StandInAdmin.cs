@@ -116,9 +116,10 @@ namespace StandIn
             NoTicket("GetClassDiscount", "-1");
 
             // public discounts, newest first
-            Route("GetClassDiscount4Page", c => Zip(Page(PublicDiscounts(r => Same(r["F_Class_ID"], c.Str("F_Class_ID"))), c)));
-            Route("GetClassDiscount4Page4Json", c => JsonConvert.SerializeObject(Set(Page(PublicDiscounts(r => Same(r["F_Class_ID"], c.Str("F_Class_ID"))), c))));
-            Route("GetPublicClassDiscountALL", c => Zip(PublicDiscounts(r => Same(r["F_Class_ID"], c.Str("F_Class_ID")))));
+            Func<Call, DataTable> classDiscounts = c => PublicDiscounts(r => Same(r["F_Class_ID"], c.Str("F_Class_ID")));
+            Route("GetClassDiscount4Page", c => Zip(Page(classDiscounts(c), c)));
+            Route("GetClassDiscount4Page4Json", c => JsonConvert.SerializeObject(Set(Page(classDiscounts(c), c))));
+            Route("GetPublicClassDiscountALL", c => Zip(classDiscounts(c)));
             Route("GetPublicManufacturerDiscountALL", c => Zip(PublicDiscounts(r => Same(r["F_Manufacturer_ID"], c.Str("F_Manufacturer_ID")))));
             Route("GetPublicDiscountALLByTime", c => Zip(PublicDiscounts(r =>
                 (DateTime)r["F_Last_Modify_Time"] >= (DateTime)c.Arg("startTime") && (DateTime)r["F_Last_Modify_Time"] <= (DateTime)c.Arg("endTime"))));

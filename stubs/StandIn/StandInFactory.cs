@@ -163,10 +163,11 @@ namespace StandIn
         /// <summary>The factory products issued between dDateTimeFrom and dDateTimeTo (an empty one sets no bound).</summary>
         IEnumerable<DataRow> Uploads(Call c)
         {
-            string from = c.Str("dDateTimeFrom"), to = c.Str("dDateTimeTo");
+            string f = c.Str("dDateTimeFrom"), t = c.Str("dDateTimeTo");
+            DateTime from = string.IsNullOrEmpty(f) ? DateTime.MinValue : DateTime.Parse(f, CultureInfo.InvariantCulture);
+            DateTime to = string.IsNullOrEmpty(t) ? DateTime.MaxValue : DateTime.Parse(t, CultureInfo.InvariantCulture);
             return Data.Tables["T_FactoryProduct"].Rows.Cast<DataRow>().Where(r => !r.IsNull("F_Issue_Date")
-                && (string.IsNullOrEmpty(from) || (DateTime)r["F_Issue_Date"] >= DateTime.Parse(from, CultureInfo.InvariantCulture))
-                && (string.IsNullOrEmpty(to) || (DateTime)r["F_Issue_Date"] <= DateTime.Parse(to, CultureInfo.InvariantCulture)));
+                && (DateTime)r["F_Issue_Date"] >= from && (DateTime)r["F_Issue_Date"] <= to);
         }
 
         /// <summary>As JSON, the maxResult factories with products, highest rank first: id, name and number of products.</summary>

@@ -1,5 +1,5 @@
 // Stand-in server (not the product): a plain sign-in service for the AuthService (system users,
-// factories) and the SCAuthService (platform members of a tenant). Accounts are the rows of T_SysUser,
+// factories) and the SCAuthService (platform members of a tenant, or individual ones). Accounts are the rows of T_SysUser,
 // T_Tenant and T_Member in data.xml; a matching login and password gets a fresh ticket, otherwise the
 // codes the library reads: "-4" wrong password, "-5" unknown login, "-7" locked.
 using System;
@@ -74,9 +74,9 @@ namespace StandIn
                 {
                     return SignIn("Tenant", tenant, c.Str("Passwords"));
                 }
-                string tid = tenant == null ? "" : tenant["F_Tenant_ID"].ToString();
-                DataRow member = Data.Tables["T_Member"].Rows.Cast<DataRow>().FirstOrDefault(r =>
-                    r["F_Login_ID"].ToString() == login && r["F_Tenant_ID"].ToString() == tid);
+                // without a tenant, only an individual member (F_IsIndividual; its own tenant row) signs in
+                DataRow member = Data.Tables["T_Member"].Rows.Cast<DataRow>().FirstOrDefault(r => r["F_Login_ID"].ToString() == login
+                    && (tenant == null ? r["F_IsIndividual"].Equals(true) : r["F_Tenant_ID"].ToString() == tenant["F_Tenant_ID"].ToString()));
                 return SignIn("Member", member, c.Str("Passwords"));
             };
             routes["SCAuthService.GetMemberInfo"] = c => c.Account == null || c.Account.Kind != "Member" ? null : new MemberDTO

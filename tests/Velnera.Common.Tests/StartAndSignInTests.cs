@@ -81,6 +81,22 @@ namespace Velnera.Common.Tests
         }
 
         [Fact]
+        public void NewLoginWithoutATenantSignsInAnIndividualMember()
+        {
+            Assert.Equal(DataLayerResult.OK, Data.NewLogin("", "li", "li123"));
+            Assert.True(Data.bIsIndividual);
+            Assert.Equal("Li Si", Data.CurrentFactoryDTO.UserName);
+            Assert.True(Data.CurrentFactoryDTO.IsAdminLogin);
+            Assert.True(GlobalDefines.IsShowPrice && GlobalDefines.IsShowPrice2 && GlobalDefines.IsShowMarkedPrice
+                && GlobalDefines.IsShowCompleteFee && GlobalDefines.IsShowCostPrice);
+            string ticket = Data.m_Ticket;
+            Data.RemoveFactoryMemCacheUser();
+            Assert.Equal(DataLayerResult.OK, Data.GetCategoryList());
+            Assert.NotEqual(ticket, Data.m_Ticket);
+            Assert.Equal(DataLayerResult.AUTH_ERROR, Data.NewLogin("", "zhang", "zhang123"));
+        }
+
+        [Fact]
         public void TheAccountCanBeChanged()
         {
             SignInFactory();

@@ -212,6 +212,7 @@ namespace Velnera.Common
                     DataLayerResult dlResult = GetAuthorizationTicket();
                     if (dlResult != DataLayerResult.Success) return dlResult;
                     ProductCount = m_WsData.GetProductList2Count(m_Ticket, F_Class_ID);                    
+                    if (ProductCount < 0) return DataLayerResult.LinkError;
                 }
             }
             catch (Exception ex)

@@ -437,11 +437,11 @@ namespace Velnera.Common
                     if (appendValueTableExists)
                     {
                         #region T_CategoryAppend_Value
-                        string query = "select * from T_ClassAppend where F_Category_ID='" + safeCategoryId + "'";
+                        string query = "select * from T_CategoryAppend where F_Category_ID='" + safeCategoryId + "'";
                         DataSet ds = SQLiteHelper4Cache.ExecuteQuery(query);
                         foreach (DataRow dr in ds.Tables[0].Rows)
                         {
-                            DeleteCacheCategoryAppendValue(dr["F_T_ClassAppend_ID"].ToString());
+                            DeleteCacheCategoryAppendValue(dr["F_CategoryAppend_ID"].ToString());
                         }
                         #endregion
                     }
@@ -617,6 +617,8 @@ namespace Velnera.Common
 
                 switch (ret)
                 {
+                    case "0": //没有获得票据
+                        return DataLayerResult.SERVER_BROKEN;
                     case "-1": //操作失败
                         return DataLayerResult.LOGIC_BROKEN;
                     case "-2": //下级存在

@@ -867,7 +867,7 @@ namespace Velnera.Common
                     return DataLayerResult.AccessDenied;
                 }
           
-                return DataLayerResult.Succeeded;
+                return DataLayerResult.UnknownError;
             }
     }
 }

@@ -59,6 +59,8 @@ namespace StandIn
         readonly Dictionary<string, Account> tickets = new Dictionary<string, Account>();
         readonly Dictionary<string, Func<Call, object>> routes = new Dictionary<string, Func<Call, object>>();
         readonly Dictionary<string, object> noTicket = new Dictionary<string, object>();
+        /// <summary>Web methods ("DataService.X") that a test makes fail: each answers its value, or a SOAP fault when that is an exception.</summary>
+        public readonly Dictionary<string, object> Failing = new Dictionary<string, object>();
         readonly Dictionary<int, Func<byte[][], byte[][]>> socketRoutes = new Dictionary<int, Func<byte[][], byte[][]>>();
         readonly Dictionary<string, XmlSerializer> serializers = new Dictionary<string, XmlSerializer>();
         readonly object sync = new object();
@@ -242,9 +244,15 @@ namespace StandIn
             return s;
         }
 
-        /// <summary>Answers a call: the "no ticket" answer for an unknown ticket, else its route, else the convention.</summary>
+        /// <summary>Answers a call: its failure when a test set one, the "no ticket" answer for an unknown ticket, else its route, else the convention.</summary>
         object Invoke(Call call)
         {
+            object failure;
+            if (Failing.TryGetValue(call.Name, out failure))
+            {
+                if (failure is Exception) throw (Exception)failure;
+                return failure;
+            }
             if (call.Params.Length > 0 && call.Params[0].Name == "ticket" && call.Account == null)
             {
                 object answer;

@@ -4,6 +4,7 @@ using System.Data;
 using System.Linq;
 using Velnera.Common;
 using Velnera.Common.DataWS;
+using Velnera.Common.DB;
 using Xunit;
 
 namespace Velnera.Common.Tests
@@ -111,6 +112,13 @@ namespace Velnera.Common.Tests
                 Assert.Equal(new[] { "Low Voltage", "Wires" }, Col(Data.DsCategory));
                 Assert.Equal(new[] { "Schneider Electric" }, Col(Data.DsManufacturer));
                 Assert.False(Data.DicManufacturerShortName2Name.ContainsKey("SI"));
+
+                // the new rows cannot be read from the server: the failure is answered
+                ServerAdd("T_Category", "F_Category_ID", Id(303), "F_Name", "Tools", "F_isShow", 1, "F_Last_Modify_Time", DateTime.Now);
+                for (int i = 0; i < 101; i++) ServerAdd("T_Class", "F_Class_ID", Guid.NewGuid().ToString(), "F_Name", "C" + i, "F_Last_Modify_Time", DateTime.Now);
+                Server.Failing["DataService.GetCategoryList"] = Server.Failing["DataService.GetClassAll"] = new Exception("network down");
+                Assert.Equal(DataLayerResult.HandleFailure, Data.GetCacheDataListALL(ref Data.DsCategoryCache, "T_Category"));
+                Assert.Equal(DataLayerResult.HandleFailure, Data.GetCacheDataListALL(ref Data.DsClassCache, "T_Class"));
             }
             finally
             {
@@ -184,6 +192,13 @@ namespace Velnera.Common.Tests
             Touch(ServerRow("T_Class", 502));
             Assert.Equal(DataLayerResult.OK, Data.GetCacheDataListALL(ref Data.DsClassCache, "T_Class"));
             Assert.Equal(first.Replace("Rated current|", "In|").Replace("|6A|", "|6 A|").Replace("|iC65N 1P 6A|", "|iC65N 1P C6A|").Replace("|Auxiliary contact", "|Auxiliary"), cached());
+
+            // values under a column name the cache's table does not have are not stored, and leave no cache transaction open
+            Server.Data.Tables["T_ClassAppend_Value"].Columns["F_DisplayValue"].ColumnName = "F_Unit";
+            Touch(ServerRow("T_Class", 502));
+            Assert.Equal(DataLayerResult.OK, Data.GetCacheDataListALL(ref Data.DsClassCache, "T_Class"));
+            Assert.ThrowsAny<Exception>(() => Data.GetCacheDataList(ref Data.DsClassAppendValueCache, "T_ClassAppend_Value", "GetClassAppendValueList2", new List<string> { Id(511) }));
+            Assert.False(SQLiteHelper4Cache.UseTransaction);
         }
 
         [Fact]

@@ -115,16 +115,21 @@ namespace Velnera.Common.Tests
 
             t.Rows.Clear();
             t.Rows.Add("Contactor 18A", "LC1D18", 120.0);
-            Data.InsertFactoryProducts2(ZipUtils.Zipbuffer(ds));
+            Assert.Equal(DataLayerResult.OK, Data.InsertFactoryProducts2(ZipUtils.Zipbuffer(ds)));
             t.Rows.Clear();
             t.Rows.Add("Contactor 25A", "LC1D25", 150.0);
-            Data.InsertFactoryProducts3(ds, Acme, "zhang", new DateTime(2026, 5, 1));
+            Assert.Equal(DataLayerResult.OK, Data.InsertFactoryProducts3(ds, Acme, "zhang", new DateTime(2026, 5, 1)));
 
             Assert.Equal(DataLayerResult.OK, Data.GetPageFactoryProduct(new QueryFactoryProductDTO { F_Model = "LC1D" }, 10, 1));
             Assert.Equal(new[] { "LC1D09", "LC1D12", "LC1D18", "LC1D25" }, Col(Data.DsFactoryProduct, "F_Model").OrderBy(m => m));
             DataRow last = Data.DsFactoryProduct.Tables[0].Select("F_Model = 'LC1D25'")[0];
             Assert.Equal("zhang", last["F_Create_User_Account"]);
             Assert.Equal(new DateTime(2026, 5, 1), ((DateTime)last["F_Last_Modify_Time"]).Date);
+
+            // an import the server fails is answered as failed
+            Server.Failing["DataService.InsertFactoryProducts2"] = Server.Failing["DataService.InsertFactoryProducts3"] = new Exception("import failed");
+            Assert.Equal(DataLayerResult.HandleFailure, Data.InsertFactoryProducts2(ZipUtils.Zipbuffer(ds)));
+            Assert.Equal(DataLayerResult.HandleFailure, Data.InsertFactoryProducts3(ds, Acme, "zhang", new DateTime(2026, 5, 1)));
         }
 
         [Fact]

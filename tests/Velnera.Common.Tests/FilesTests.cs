@@ -111,6 +111,8 @@ namespace Velnera.Common.Tests
             Assert.Equal(DataLayerResult.OK, Data.ProjectTemplateTreeMove(Outgoing, "down"));
             Assert.Equal(new[] { "Incoming", "Outgoing" }, Children(Root));
             Assert.Equal(DataLayerResult.AccessDenied, Data.UpdateProjectTemplateTreePrice(new ProjectTemplateTreeDTO { F_ProjectTemplateTree_ID = Id(1704), F_TotalPrice = 1 }));
+            Server.Failing["DataService.UpdateProjectTemplateTreePrice"] = -1; // the server's error code is no success
+            Assert.Equal(DataLayerResult.UnknownError, Data.UpdateProjectTemplateTreePrice(new ProjectTemplateTreeDTO { F_ProjectTemplateTree_ID = Incoming, F_TotalPrice = 1 }));
 
             // "no ticket" (-1, or an empty name) signs in again and the call is made once more
             Server.ForgetTickets();

@@ -251,20 +251,32 @@ namespace Velnera.Common.DB
                 UseTransaction = true;
             }
             int count = 0;
-            using (SqliteCommand cmd = CreateCommand(sql))
+            try
             {
-                for (int i = 0; i < dt.Columns.Count; i++)
-                {
-                    cmd.Parameters.Add(new SqliteParameter("@p" + i));
-                }
-                foreach (DataRow row in dt.Rows)
+                using (SqliteCommand cmd = CreateCommand(sql))
                 {
                     for (int i = 0; i < dt.Columns.Count; i++)
                     {
-                        cmd.Parameters[i].Value = ToDbValue(row[i]);
+                        cmd.Parameters.Add(new SqliteParameter("@p" + i));
                     }
-                    count += cmd.ExecuteNonQuery();
+                    foreach (DataRow row in dt.Rows)
+                    {
+                        for (int i = 0; i < dt.Columns.Count; i++)
+                        {
+                            cmd.Parameters[i].Value = ToDbValue(row[i]);
+                        }
+                        count += cmd.ExecuteNonQuery();
+                    }
                 }
+            }
+            catch
+            {
+                if (ownTransaction)
+                {
+                    s_Transaction.Rollback();
+                    s_Transaction = null;
+                }
+                throw;
             }
             if (ownTransaction)
             {

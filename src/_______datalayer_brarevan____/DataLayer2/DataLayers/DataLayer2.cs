@@ -282,6 +282,8 @@ namespace Velnera.Common
 
                 switch (resultVal)
                 {
+                    case 0:
+                        return DataLayerResult.AuthorizationFailed;
                     case -1:
                         return DataLayerResult.Failed;
                     case 1:
@@ -542,6 +544,10 @@ namespace Velnera.Common
                         return auth;
 
                     resultVal = this.m_WsData.UpdateSupplier(this.m_Ticket, dto, this.CurrentFactoryDTO.guid.ToString());
+                    if (resultVal == 0)
+                    {
+                        return DataLayerResult.AuthorizationFailed;
+                    }
                     if (resultVal == -1)
                     {
                         return DataLayerResult.NetworkException;

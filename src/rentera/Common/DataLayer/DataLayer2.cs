@@ -148,25 +148,26 @@ namespace Velnera.Common
         /// <summary>
         /// 导入商品数据
         /// </summary>
-        public void InsertFactoryProducts2(byte[] data)
+        public DataLayerResult InsertFactoryProducts2(byte[] data)
         {
             
                 try
                 {
                     DataLayerResult dr = GetAuthorizationTicket();
                     if (dr != DataLayerResult.Success)
-                        return;
+                        return dr;
                     m_WsData.InsertFactoryProducts2(m_Ticket, data);
                 }
                 catch (Exception ex)
                 {
-                    log.Error(ex);
+                    return HandleException(ex);
                 }
+                return DataLayerResult.Success;
         }
         /// <summary>
         /// 导入商品数据
         /// </summary>
-        public void InsertFactoryProducts3(System.Data.DataSet ds, string F_Tenant_ID, string F_Create_User_Account, DateTime F_Last_Modify_Time)
+        public DataLayerResult InsertFactoryProducts3(System.Data.DataSet ds, string F_Tenant_ID, string F_Create_User_Account, DateTime F_Last_Modify_Time)
         {
             try
             {
@@ -175,8 +176,9 @@ namespace Velnera.Common
             }
             catch (Exception ex)
             {
-                log.Error(ex);
+                return HandleException(ex);
             }
+            return DataLayerResult.Success;
         }
         /// <summary>
         /// 只判断是否存在
@@ -190,7 +192,7 @@ namespace Velnera.Common
             }
             catch (Exception ex)
             {
-                result = 0;
+                result = -1;
                 log.Error(ex);
             }
             return result;

@@ -479,10 +479,7 @@ namespace Velnera.Common
                     case T_CATEGORY_TABLE_NAME:                        
                         DataSet dsTemp2 = null;
                         result = GetNetDataList(ref dsTemp2, "GetCategoryList");
-                        if (result != DataLayerResult.OK)
-                        {
-                            return result;
-                        }
+                        if (result != DataLayerResult.OK) break;
                         DataSet dsNew3 = dsTemp2.Clone();
                         foreach (DataRow row in dsTemp2.Tables[0].Rows)
                         {
@@ -503,10 +500,7 @@ namespace Velnera.Common
                         {
                             DataSet dsTemp3 = null;
                             result = GetNetDataList(ref dsTemp3, "GetClassAll");
-                            if (result != DataLayerResult.OK)
-                            {
-                                return result;
-                            }
+                            if (result != DataLayerResult.OK) break;
                             DataSet dsNew = dsTemp3.Clone();
                             foreach (DataRow row in dsTemp3.Tables[0].Rows)
                             {

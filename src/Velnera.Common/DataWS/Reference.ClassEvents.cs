@@ -5,138 +5,138 @@ namespace Velnera.Common.DataWS {
     public partial class DataService : System.Web.Services.Protocols.SoapHttpClientProtocol {
         
         public event GetProductAndAppendixsCompletedEventHandler GetProductAndAppendixsCompleted {
-            add { eh += value; }
-            remove { eh -= value; }
+            add { getProductAndAppendixsCompleted += value; }
+            remove { getProductAndAppendixsCompleted -= value; }
         }
         
         public event GetProductAndAppendixByIDCompletedEventHandler GetProductAndAppendixByIDCompleted {
-            add { ei += value; }
-            remove { ei -= value; }
+            add { getProductAndAppendixByIDCompleted += value; }
+            remove { getProductAndAppendixByIDCompleted -= value; }
         }
         
         public event GetForceAppendixListCompletedEventHandler GetForceAppendixListCompleted {
-            add { ej += value; }
-            remove { ej -= value; }
+            add { getForceAppendixListCompleted += value; }
+            remove { getForceAppendixListCompleted -= value; }
         }
         
         public event GetReplaceProductListCompletedEventHandler GetReplaceProductListCompleted {
-            add { ek += value; }
-            remove { ek -= value; }
+            add { getReplaceProductListCompleted += value; }
+            remove { getReplaceProductListCompleted -= value; }
         }
         
         public event UpdatePriceCompletedEventHandler UpdatePriceCompleted {
-            add { el += value; }
-            remove { el -= value; }
+            add { updatePriceCompleted += value; }
+            remove { updatePriceCompleted -= value; }
         }
         
         public event UpdateProductAppendixCompletedEventHandler UpdateProductAppendixCompleted {
-            add { em += value; }
-            remove { em -= value; }
+            add { updateProductAppendixCompleted += value; }
+            remove { updateProductAppendixCompleted -= value; }
         }
         
         public event UpdateAppendixPriceCompletedEventHandler UpdateAppendixPriceCompleted {
-            add { en += value; }
-            remove { en -= value; }
+            add { updateAppendixPriceCompleted += value; }
+            remove { updateAppendixPriceCompleted -= value; }
         }
         
         public event UpdateProductNameCompletedEventHandler UpdateProductNameCompleted {
-            add { eo += value; }
-            remove { eo -= value; }
+            add { updateProductNameCompleted += value; }
+            remove { updateProductNameCompleted -= value; }
         }
         
         public event UpdateCustomIDRelationsCompletedEventHandler UpdateCustomIDRelationsCompleted {
-            add { ep += value; }
-            remove { ep -= value; }
+            add { updateCustomIDRelationsCompleted += value; }
+            remove { updateCustomIDRelationsCompleted -= value; }
         }
         
         public event GetProductIDCompletedEventHandler GetProductIDCompleted {
-            add { eq += value; }
-            remove { eq -= value; }
+            add { getProductIDCompleted += value; }
+            remove { getProductIDCompleted -= value; }
         }
         
         public event InsertPriceVoteCompletedEventHandler InsertPriceVoteCompleted {
-            add { er += value; }
-            remove { er -= value; }
+            add { insertPriceVoteCompleted += value; }
+            remove { insertPriceVoteCompleted -= value; }
         }
         
         public event GetPriceVoteStatisticsCompletedEventHandler GetPriceVoteStatisticsCompleted {
-            add { es += value; }
-            remove { es -= value; }
+            add { getPriceVoteStatisticsCompleted += value; }
+            remove { getPriceVoteStatisticsCompleted -= value; }
         }
         
         public event GetPriceVoteStatisticsDSCompletedEventHandler GetPriceVoteStatisticsDSCompleted {
-            add { et += value; }
-            remove { et -= value; }
+            add { getPriceVoteStatisticsDSCompleted += value; }
+            remove { getPriceVoteStatisticsDSCompleted -= value; }
         }
         
         public event GetClassList2CompletedEventHandler GetClassList2Completed {
-            add { eu += value; }
-            remove { eu -= value; }
+            add { getClassList2Completed += value; }
+            remove { getClassList2Completed -= value; }
         }
         
         public event GetClassListCompletedEventHandler GetClassListCompleted {
-            add { ev += value; }
-            remove { ev -= value; }
+            add { getClassListCompleted += value; }
+            remove { getClassListCompleted -= value; }
         }
         
         public event GetClassListAllCompletedEventHandler GetClassListAllCompleted {
-            add { ew += value; }
-            remove { ew -= value; }
+            add { getClassListAllCompleted += value; }
+            remove { getClassListAllCompleted -= value; }
         }
         
         public event GetClassListAllIncludeHiddenCompletedEventHandler GetClassListAllIncludeHiddenCompleted {
-            add { ey += value; }
-            remove { ey -= value; }
+            add { getClassListAllIncludeHiddenCompleted += value; }
+            remove { getClassListAllIncludeHiddenCompleted -= value; }
         }
         
         public event GetFirstClassInfoByManufacturerNameCompletedEventHandler GetFirstClassInfoByManufacturerNameCompleted {
-            add { ez += value; }
-            remove { ez -= value; }
+            add { getFirstClassInfoByManufacturerNameCompleted += value; }
+            remove { getFirstClassInfoByManufacturerNameCompleted -= value; }
         }
         
         public event GetClassList3CompletedEventHandler GetClassList3Completed {
-            add { fa += value; }
-            remove { fa -= value; }
+            add { getClassList3Completed += value; }
+            remove { getClassList3Completed -= value; }
         }
         
         public event GetClassCompletedEventHandler GetClassCompleted {
-            add { fb += value; }
-            remove { fb -= value; }
+            add { getClassCompleted += value; }
+            remove { getClassCompleted -= value; }
         }
         
         public event GetClassAllCompletedEventHandler GetClassAllCompleted {
-            add { fc += value; }
-            remove { fc -= value; }
+            add { getClassAllCompleted += value; }
+            remove { getClassAllCompleted -= value; }
         }
         
         public event GetClassInfoByF_Class_IDsCompletedEventHandler GetClassInfoByF_Class_IDsCompleted {
-            add { fd += value; }
-            remove { fd -= value; }
+            add { getClassInfoByF_Class_IDsCompleted += value; }
+            remove { getClassInfoByF_Class_IDsCompleted -= value; }
         }
         
         public event GetClassLastModifyTimeListAllCompletedEventHandler GetClassLastModifyTimeListAllCompleted {
-            add { fe += value; }
-            remove { fe -= value; }
+            add { getClassLastModifyTimeListAllCompleted += value; }
+            remove { getClassLastModifyTimeListAllCompleted -= value; }
         }
         
         public event GetClassLastModifyTimeListCompletedEventHandler GetClassLastModifyTimeListCompleted {
-            add { ff += value; }
-            remove { ff -= value; }
+            add { getClassLastModifyTimeListCompleted += value; }
+            remove { getClassLastModifyTimeListCompleted -= value; }
         }
         
         public event GetClassAppendListCompletedEventHandler GetClassAppendListCompleted {
-            add { fg += value; }
-            remove { fg -= value; }
+            add { getClassAppendListCompleted += value; }
+            remove { getClassAppendListCompleted -= value; }
         }
         
         public event GetClassAppendList2CompletedEventHandler GetClassAppendList2Completed {
-            add { fh += value; }
-            remove { fh -= value; }
+            add { getClassAppendList2Completed += value; }
+            remove { getClassAppendList2Completed -= value; }
         }
         
         public event GetClassAppendValueListCompletedEventHandler GetClassAppendValueListCompleted {
-            add { fi += value; }
-            remove { fi -= value; }
+            add { getClassAppendValueListCompleted += value; }
+            remove { getClassAppendValueListCompleted -= value; }
         }
     }
 }

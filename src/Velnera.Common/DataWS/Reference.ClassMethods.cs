@@ -21,10 +21,10 @@ namespace Velnera.Common.DataWS
 
         private void OnInsertPriceVoteOperationCompleted(object arg)
         {
-            if (this.er != null)
+            if (this.insertPriceVoteCompleted != null)
             {
                 InvokeCompletedEventArgs invokeArgs = (InvokeCompletedEventArgs)arg;
-                this.er(this, new InsertPriceVoteCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.insertPriceVoteCompleted(this, new InsertPriceVoteCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -51,10 +51,10 @@ namespace Velnera.Common.DataWS
 
         private void OnGetPriceVoteStatisticsOperationCompleted(object arg)
         {
-            if (this.es != null)
+            if (this.getPriceVoteStatisticsCompleted != null)
             {
                 InvokeCompletedEventArgs invokeArgs = (InvokeCompletedEventArgs)arg;
-                this.es(this, new GetPriceVoteStatisticsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getPriceVoteStatisticsCompleted(this, new GetPriceVoteStatisticsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -82,10 +82,10 @@ namespace Velnera.Common.DataWS
 
         private void OnGetPriceVoteStatisticsDSOperationCompleted(object arg)
         {
-            if (this.et != null)
+            if (this.getPriceVoteStatisticsDSCompleted != null)
             {
                 InvokeCompletedEventArgs invokeArgs = (InvokeCompletedEventArgs)arg;
-                this.et(this, new GetPriceVoteStatisticsDSCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getPriceVoteStatisticsDSCompleted(this, new GetPriceVoteStatisticsDSCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -113,10 +113,10 @@ namespace Velnera.Common.DataWS
 
         private void OnGetClassList2OperationCompleted(object arg)
         {
-            if (this.eu != null)
+            if (this.getClassList2Completed != null)
             {
                 InvokeCompletedEventArgs invokeArgs = (InvokeCompletedEventArgs)arg;
-                this.eu(this, new GetClassList2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getClassList2Completed(this, new GetClassList2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -144,10 +144,10 @@ namespace Velnera.Common.DataWS
 
         private void OnGetClassListOperationCompleted(object arg)
         {
-            if (this.ev != null)
+            if (this.getClassListCompleted != null)
             {
                 InvokeCompletedEventArgs invokeArgs = (InvokeCompletedEventArgs)arg;
-                this.ev(this, new GetClassListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getClassListCompleted(this, new GetClassListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -175,10 +175,10 @@ namespace Velnera.Common.DataWS
 
         private void OnGetClassListAllOperationCompleted(object arg)
         {
-            if (this.ew != null)
+            if (this.getClassListAllCompleted != null)
             {
                 InvokeCompletedEventArgs invokeArgs = (InvokeCompletedEventArgs)arg;
-                this.ew(this, new GetClassListAllCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getClassListAllCompleted(this, new GetClassListAllCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -206,10 +206,10 @@ namespace Velnera.Common.DataWS
 
         private void OnGetClassListAllIncludeHiddenOperationCompleted(object arg)
         {
-            if (this.ey != null)
+            if (this.getClassListAllIncludeHiddenCompleted != null)
             {
                 InvokeCompletedEventArgs invokeArgs = (InvokeCompletedEventArgs)arg;
-                this.ey(this, new GetClassListAllIncludeHiddenCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getClassListAllIncludeHiddenCompleted(this, new GetClassListAllIncludeHiddenCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -237,10 +237,10 @@ namespace Velnera.Common.DataWS
 
         private void OnGetFirstClassInfoByManufacturerNameOperationCompleted(object arg)
         {
-            if (this.ez != null)
+            if (this.getFirstClassInfoByManufacturerNameCompleted != null)
             {
                 InvokeCompletedEventArgs invokeArgs = (InvokeCompletedEventArgs)arg;
-                this.ez(this, new GetFirstClassInfoByManufacturerNameCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getFirstClassInfoByManufacturerNameCompleted(this, new GetFirstClassInfoByManufacturerNameCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -268,10 +268,10 @@ namespace Velnera.Common.DataWS
 
         private void OnGetClassList3OperationCompleted(object arg)
         {
-            if (this.fa != null)
+            if (this.getClassList3Completed != null)
             {
                 InvokeCompletedEventArgs invokeArgs = (InvokeCompletedEventArgs)arg;
-                this.fa(this, new GetClassList3CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getClassList3Completed(this, new GetClassList3CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -299,10 +299,10 @@ namespace Velnera.Common.DataWS
 
         private void OnGetClassOperationCompleted(object arg)
         {
-            if (this.fb != null)
+            if (this.getClassCompleted != null)
             {
                 InvokeCompletedEventArgs invokeArgs = (InvokeCompletedEventArgs)arg;
-                this.fb(this, new GetClassCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getClassCompleted(this, new GetClassCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -330,10 +330,10 @@ namespace Velnera.Common.DataWS
 
         private void OnGetClassAllOperationCompleted(object arg)
         {
-            if (this.fc != null)
+            if (this.getClassAllCompleted != null)
             {
                 InvokeCompletedEventArgs invokeArgs = (InvokeCompletedEventArgs)arg;
-                this.fc(this, new GetClassAllCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getClassAllCompleted(this, new GetClassAllCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -361,10 +361,10 @@ namespace Velnera.Common.DataWS
 
         private void OnGetClassInfoByF_Class_IDsOperationCompleted(object arg)
         {
-            if (this.fd != null)
+            if (this.getClassInfoByF_Class_IDsCompleted != null)
             {
                 InvokeCompletedEventArgs invokeArgs = (InvokeCompletedEventArgs)arg;
-                this.fd(this, new GetClassInfoByF_Class_IDsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getClassInfoByF_Class_IDsCompleted(this, new GetClassInfoByF_Class_IDsCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -392,10 +392,10 @@ namespace Velnera.Common.DataWS
 
         private void OnGetClassLastModifyTimeListAllOperationCompleted(object arg)
         {
-            if (this.fe != null)
+            if (this.getClassLastModifyTimeListAllCompleted != null)
             {
                 InvokeCompletedEventArgs invokeArgs = (InvokeCompletedEventArgs)arg;
-                this.fe(this, new GetClassLastModifyTimeListAllCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getClassLastModifyTimeListAllCompleted(this, new GetClassLastModifyTimeListAllCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -423,10 +423,10 @@ namespace Velnera.Common.DataWS
 
         private void OnGetClassLastModifyTimeListOperationCompleted(object arg)
         {
-            if (this.ff != null)
+            if (this.getClassLastModifyTimeListCompleted != null)
             {
                 InvokeCompletedEventArgs invokeArgs = (InvokeCompletedEventArgs)arg;
-                this.ff(this, new GetClassLastModifyTimeListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getClassLastModifyTimeListCompleted(this, new GetClassLastModifyTimeListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -454,10 +454,10 @@ namespace Velnera.Common.DataWS
 
         private void OnGetClassAppendListOperationCompleted(object arg)
         {
-            if (this.fg != null)
+            if (this.getClassAppendListCompleted != null)
             {
                 InvokeCompletedEventArgs invokeArgs = (InvokeCompletedEventArgs)arg;
-                this.fg(this, new GetClassAppendListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getClassAppendListCompleted(this, new GetClassAppendListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -485,10 +485,10 @@ namespace Velnera.Common.DataWS
 
         private void OnGetClassAppendList2OperationCompleted(object arg)
         {
-            if (this.fh != null)
+            if (this.getClassAppendList2Completed != null)
             {
                 InvokeCompletedEventArgs invokeArgs = (InvokeCompletedEventArgs)arg;
-                this.fh(this, new GetClassAppendList2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getClassAppendList2Completed(this, new GetClassAppendList2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -516,10 +516,10 @@ namespace Velnera.Common.DataWS
 
         private void OnGetClassAppendValueListOperationCompleted(object arg)
         {
-            if (this.fi != null)
+            if (this.getClassAppendValueListCompleted != null)
             {
                 InvokeCompletedEventArgs invokeArgs = (InvokeCompletedEventArgs)arg;
-                this.fi(this, new GetClassAppendValueListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getClassAppendValueListCompleted(this, new GetClassAppendValueListCompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 
@@ -547,10 +547,10 @@ namespace Velnera.Common.DataWS
 
         private void OnGetClassAppendValueList2OperationCompleted(object arg)
         {
-            if (this.fj != null)
+            if (this.getClassAppendValueList2Completed != null)
             {
                 InvokeCompletedEventArgs invokeArgs = (InvokeCompletedEventArgs)arg;
-                this.fj(this, new GetClassAppendValueList2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
+                this.getClassAppendValueList2Completed(this, new GetClassAppendValueList2CompletedEventArgs(invokeArgs.Results, invokeArgs.Error, invokeArgs.Cancelled, invokeArgs.UserState));
             }
         }
 

@@ -10,297 +10,297 @@ namespace Velnera.Common.DataWS {
         public event GetClassAppendValueList2CompletedEventHandler GetClassAppendValueList2Completed {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             add {
-                this.fj = ((GetClassAppendValueList2CompletedEventHandler)(System.Delegate.Combine(this.fj, value)));
+                this.getClassAppendValueList2Completed = ((GetClassAppendValueList2CompletedEventHandler)(System.Delegate.Combine(this.getClassAppendValueList2Completed, value)));
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             remove {
-                this.fj = ((GetClassAppendValueList2CompletedEventHandler)(System.Delegate.Remove(this.fj, value)));
+                this.getClassAppendValueList2Completed = ((GetClassAppendValueList2CompletedEventHandler)(System.Delegate.Remove(this.getClassAppendValueList2Completed, value)));
             }
         }
         
         public event GetClassListByQueryCompletedEventHandler GetClassListByQueryCompleted {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             add {
-                this.fk = ((GetClassListByQueryCompletedEventHandler)(System.Delegate.Combine(this.fk, value)));
+                this.getClassListByQueryCompleted = ((GetClassListByQueryCompletedEventHandler)(System.Delegate.Combine(this.getClassListByQueryCompleted, value)));
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             remove {
-                this.fk = ((GetClassListByQueryCompletedEventHandler)(System.Delegate.Remove(this.fk, value)));
+                this.getClassListByQueryCompleted = ((GetClassListByQueryCompletedEventHandler)(System.Delegate.Remove(this.getClassListByQueryCompleted, value)));
             }
         }
         
         public event UpdateClassAppendCompletedEventHandler UpdateClassAppendCompleted {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             add {
-                this.fl = ((UpdateClassAppendCompletedEventHandler)(System.Delegate.Combine(this.fl, value)));
+                this.updateClassAppendCompleted = ((UpdateClassAppendCompletedEventHandler)(System.Delegate.Combine(this.updateClassAppendCompleted, value)));
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             remove {
-                this.fl = ((UpdateClassAppendCompletedEventHandler)(System.Delegate.Remove(this.fl, value)));
+                this.updateClassAppendCompleted = ((UpdateClassAppendCompletedEventHandler)(System.Delegate.Remove(this.updateClassAppendCompleted, value)));
             }
         }
         
         public event UpdateClassAppendValueCompletedEventHandler UpdateClassAppendValueCompleted {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             add {
-                this.fm = ((UpdateClassAppendValueCompletedEventHandler)(System.Delegate.Combine(this.fm, value)));
+                this.updateClassAppendValueCompleted = ((UpdateClassAppendValueCompletedEventHandler)(System.Delegate.Combine(this.updateClassAppendValueCompleted, value)));
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             remove {
-                this.fm = ((UpdateClassAppendValueCompletedEventHandler)(System.Delegate.Remove(this.fm, value)));
+                this.updateClassAppendValueCompleted = ((UpdateClassAppendValueCompletedEventHandler)(System.Delegate.Remove(this.updateClassAppendValueCompleted, value)));
             }
         }
         
         public event UpdateProductAppendixTypeNameCompletedEventHandler UpdateProductAppendixTypeNameCompleted {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             add {
-                this.fn = ((UpdateProductAppendixTypeNameCompletedEventHandler)(System.Delegate.Combine(this.fn, value)));
+                this.updateProductAppendixTypeNameCompleted = ((UpdateProductAppendixTypeNameCompletedEventHandler)(System.Delegate.Combine(this.updateProductAppendixTypeNameCompleted, value)));
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             remove {
-                this.fn = ((UpdateProductAppendixTypeNameCompletedEventHandler)(System.Delegate.Remove(this.fn, value)));
+                this.updateProductAppendixTypeNameCompleted = ((UpdateProductAppendixTypeNameCompletedEventHandler)(System.Delegate.Remove(this.updateProductAppendixTypeNameCompleted, value)));
             }
         }
         
         public event UpdateClassCompletedEventHandler UpdateClassCompleted {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             add {
-                this.fo = ((UpdateClassCompletedEventHandler)(System.Delegate.Combine(this.fo, value)));
+                this.updateClassCompleted = ((UpdateClassCompletedEventHandler)(System.Delegate.Combine(this.updateClassCompleted, value)));
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             remove {
-                this.fo = ((UpdateClassCompletedEventHandler)(System.Delegate.Remove(this.fo, value)));
+                this.updateClassCompleted = ((UpdateClassCompletedEventHandler)(System.Delegate.Remove(this.updateClassCompleted, value)));
             }
         }
         
         public event InsertClassCompletedEventHandler InsertClassCompleted {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             add {
-                this.fp = ((InsertClassCompletedEventHandler)(System.Delegate.Combine(this.fp, value)));
+                this.insertClassCompleted = ((InsertClassCompletedEventHandler)(System.Delegate.Combine(this.insertClassCompleted, value)));
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             remove {
-                this.fp = ((InsertClassCompletedEventHandler)(System.Delegate.Remove(this.fp, value)));
+                this.insertClassCompleted = ((InsertClassCompletedEventHandler)(System.Delegate.Remove(this.insertClassCompleted, value)));
             }
         }
         
         public event DeleteClassCompletedEventHandler DeleteClassCompleted {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             add {
-                this.fq = ((DeleteClassCompletedEventHandler)(System.Delegate.Combine(this.fq, value)));
+                this.deleteClassCompleted = ((DeleteClassCompletedEventHandler)(System.Delegate.Combine(this.deleteClassCompleted, value)));
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             remove {
-                this.fq = ((DeleteClassCompletedEventHandler)(System.Delegate.Remove(this.fq, value)));
+                this.deleteClassCompleted = ((DeleteClassCompletedEventHandler)(System.Delegate.Remove(this.deleteClassCompleted, value)));
             }
         }
         
         public event GetClassFileCompletedEventHandler GetClassFileCompleted {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             add {
-                this.fr = ((GetClassFileCompletedEventHandler)(System.Delegate.Combine(this.fr, value)));
+                this.getClassFileCompleted = ((GetClassFileCompletedEventHandler)(System.Delegate.Combine(this.getClassFileCompleted, value)));
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             remove {
-                this.fr = ((GetClassFileCompletedEventHandler)(System.Delegate.Remove(this.fr, value)));
+                this.getClassFileCompleted = ((GetClassFileCompletedEventHandler)(System.Delegate.Remove(this.getClassFileCompleted, value)));
             }
         }
         
         public event UpdateProductIssueDateCompletedEventHandler UpdateProductIssueDateCompleted {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             add {
-                this.ft = ((UpdateProductIssueDateCompletedEventHandler)(System.Delegate.Combine(this.ft, value)));
+                this.updateProductIssueDateCompleted = ((UpdateProductIssueDateCompletedEventHandler)(System.Delegate.Combine(this.updateProductIssueDateCompleted, value)));
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             remove {
-                this.ft = ((UpdateProductIssueDateCompletedEventHandler)(System.Delegate.Remove(this.ft, value)));
+                this.updateProductIssueDateCompleted = ((UpdateProductIssueDateCompletedEventHandler)(System.Delegate.Remove(this.updateProductIssueDateCompleted, value)));
             }
         }
         
         public event DeleteClassCacheCompletedEventHandler DeleteClassCacheCompleted {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             add {
-                this.fu = ((DeleteClassCacheCompletedEventHandler)(System.Delegate.Combine(this.fu, value)));
+                this.deleteClassCacheCompleted = ((DeleteClassCacheCompletedEventHandler)(System.Delegate.Combine(this.deleteClassCacheCompleted, value)));
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             remove {
-                this.fu = ((DeleteClassCacheCompletedEventHandler)(System.Delegate.Remove(this.fu, value)));
+                this.deleteClassCacheCompleted = ((DeleteClassCacheCompletedEventHandler)(System.Delegate.Remove(this.deleteClassCacheCompleted, value)));
             }
         }
         
         public event GetOneFactoryByNameCompletedEventHandler GetOneFactoryByNameCompleted {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             add {
-                this.fv = ((GetOneFactoryByNameCompletedEventHandler)(System.Delegate.Combine(this.fv, value)));
+                this.getOneFactoryByNameCompleted = ((GetOneFactoryByNameCompletedEventHandler)(System.Delegate.Combine(this.getOneFactoryByNameCompleted, value)));
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             remove {
-                this.fv = ((GetOneFactoryByNameCompletedEventHandler)(System.Delegate.Remove(this.fv, value)));
+                this.getOneFactoryByNameCompleted = ((GetOneFactoryByNameCompletedEventHandler)(System.Delegate.Remove(this.getOneFactoryByNameCompleted, value)));
             }
         }
         
         public event GetAllFactoryCompletedEventHandler GetAllFactoryCompleted {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             add {
-                this.fw = ((GetAllFactoryCompletedEventHandler)(System.Delegate.Combine(this.fw, value)));
+                this.getAllFactoryCompleted = ((GetAllFactoryCompletedEventHandler)(System.Delegate.Combine(this.getAllFactoryCompleted, value)));
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             remove {
-                this.fw = ((GetAllFactoryCompletedEventHandler)(System.Delegate.Remove(this.fw, value)));
+                this.getAllFactoryCompleted = ((GetAllFactoryCompletedEventHandler)(System.Delegate.Remove(this.getAllFactoryCompleted, value)));
             }
         }
         
         public event GetMyAllFactoryCompletedEventHandler GetMyAllFactoryCompleted {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             add {
-                this.fx = ((GetMyAllFactoryCompletedEventHandler)(System.Delegate.Combine(this.fx, value)));
+                this.getMyAllFactoryCompleted = ((GetMyAllFactoryCompletedEventHandler)(System.Delegate.Combine(this.getMyAllFactoryCompleted, value)));
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             remove {
-                this.fx = ((GetMyAllFactoryCompletedEventHandler)(System.Delegate.Remove(this.fx, value)));
+                this.getMyAllFactoryCompleted = ((GetMyAllFactoryCompletedEventHandler)(System.Delegate.Remove(this.getMyAllFactoryCompleted, value)));
             }
         }
         
         public event InsertFactoryCompletedEventHandler InsertFactoryCompleted {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             add {
-                this.fy = ((InsertFactoryCompletedEventHandler)(System.Delegate.Combine(this.fy, value)));
+                this.insertFactoryCompleted = ((InsertFactoryCompletedEventHandler)(System.Delegate.Combine(this.insertFactoryCompleted, value)));
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             remove {
-                this.fy = ((InsertFactoryCompletedEventHandler)(System.Delegate.Remove(this.fy, value)));
+                this.insertFactoryCompleted = ((InsertFactoryCompletedEventHandler)(System.Delegate.Remove(this.insertFactoryCompleted, value)));
             }
         }
         
         public event UpdateFactoryCompletedEventHandler UpdateFactoryCompleted {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             add {
-                this.fz = ((UpdateFactoryCompletedEventHandler)(System.Delegate.Combine(this.fz, value)));
+                this.updateFactoryCompleted = ((UpdateFactoryCompletedEventHandler)(System.Delegate.Combine(this.updateFactoryCompleted, value)));
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             remove {
-                this.fz = ((UpdateFactoryCompletedEventHandler)(System.Delegate.Remove(this.fz, value)));
+                this.updateFactoryCompleted = ((UpdateFactoryCompletedEventHandler)(System.Delegate.Remove(this.updateFactoryCompleted, value)));
             }
         }
         
         public event UpdateFactoryDatasCompletedEventHandler UpdateFactoryDatasCompleted {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             add {
-                this.ga = ((UpdateFactoryDatasCompletedEventHandler)(System.Delegate.Combine(this.ga, value)));
+                this.updateFactoryDatasCompleted = ((UpdateFactoryDatasCompletedEventHandler)(System.Delegate.Combine(this.updateFactoryDatasCompleted, value)));
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             remove {
-                this.ga = ((UpdateFactoryDatasCompletedEventHandler)(System.Delegate.Remove(this.ga, value)));
+                this.updateFactoryDatasCompleted = ((UpdateFactoryDatasCompletedEventHandler)(System.Delegate.Remove(this.updateFactoryDatasCompleted, value)));
             }
         }
         
         public event UnLockFactoryCompletedEventHandler UnLockFactoryCompleted {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             add {
-                this.gb = ((UnLockFactoryCompletedEventHandler)(System.Delegate.Combine(this.gb, value)));
+                this.unLockFactoryCompleted = ((UnLockFactoryCompletedEventHandler)(System.Delegate.Combine(this.unLockFactoryCompleted, value)));
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             remove {
-                this.gb = ((UnLockFactoryCompletedEventHandler)(System.Delegate.Remove(this.gb, value)));
+                this.unLockFactoryCompleted = ((UnLockFactoryCompletedEventHandler)(System.Delegate.Remove(this.unLockFactoryCompleted, value)));
             }
         }
         
         public event DeleteFactoryCompletedEventHandler DeleteFactoryCompleted {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             add {
-                this.gc = ((DeleteFactoryCompletedEventHandler)(System.Delegate.Combine(this.gc, value)));
+                this.deleteFactoryCompleted = ((DeleteFactoryCompletedEventHandler)(System.Delegate.Combine(this.deleteFactoryCompleted, value)));
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             remove {
-                this.gc = ((DeleteFactoryCompletedEventHandler)(System.Delegate.Remove(this.gc, value)));
+                this.deleteFactoryCompleted = ((DeleteFactoryCompletedEventHandler)(System.Delegate.Remove(this.deleteFactoryCompleted, value)));
             }
         }
         
         public event GetFactoryListByPageCompletedEventHandler GetFactoryListByPageCompleted {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             add {
-                this.gd = ((GetFactoryListByPageCompletedEventHandler)(System.Delegate.Combine(this.gd, value)));
+                this.getFactoryListByPageCompleted = ((GetFactoryListByPageCompletedEventHandler)(System.Delegate.Combine(this.getFactoryListByPageCompleted, value)));
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             remove {
-                this.gd = ((GetFactoryListByPageCompletedEventHandler)(System.Delegate.Remove(this.gd, value)));
+                this.getFactoryListByPageCompleted = ((GetFactoryListByPageCompletedEventHandler)(System.Delegate.Remove(this.getFactoryListByPageCompleted, value)));
             }
         }
         
         public event GetFactoryListCountCompletedEventHandler GetFactoryListCountCompleted {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             add {
-                this.ge = ((GetFactoryListCountCompletedEventHandler)(System.Delegate.Combine(this.ge, value)));
+                this.getFactoryListCountCompleted = ((GetFactoryListCountCompletedEventHandler)(System.Delegate.Combine(this.getFactoryListCountCompleted, value)));
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             remove {
-                this.ge = ((GetFactoryListCountCompletedEventHandler)(System.Delegate.Remove(this.ge, value)));
+                this.getFactoryListCountCompleted = ((GetFactoryListCountCompletedEventHandler)(System.Delegate.Remove(this.getFactoryListCountCompleted, value)));
             }
         }
         
         public event GetPageFactoryProductJsonCompletedEventHandler GetPageFactoryProductJsonCompleted {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             add {
-                this.gf = ((GetPageFactoryProductJsonCompletedEventHandler)(System.Delegate.Combine(this.gf, value)));
+                this.getPageFactoryProductJsonCompleted = ((GetPageFactoryProductJsonCompletedEventHandler)(System.Delegate.Combine(this.getPageFactoryProductJsonCompleted, value)));
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             remove {
-                this.gf = ((GetPageFactoryProductJsonCompletedEventHandler)(System.Delegate.Remove(this.gf, value)));
+                this.getPageFactoryProductJsonCompleted = ((GetPageFactoryProductJsonCompletedEventHandler)(System.Delegate.Remove(this.getPageFactoryProductJsonCompleted, value)));
             }
         }
         
         public event GetPageFactoryProduct2JsonCompletedEventHandler GetPageFactoryProduct2JsonCompleted {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             add {
-                this.gg = ((GetPageFactoryProduct2JsonCompletedEventHandler)(System.Delegate.Combine(this.gg, value)));
+                this.getPageFactoryProduct2JsonCompleted = ((GetPageFactoryProduct2JsonCompletedEventHandler)(System.Delegate.Combine(this.getPageFactoryProduct2JsonCompleted, value)));
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             remove {
-                this.gg = ((GetPageFactoryProduct2JsonCompletedEventHandler)(System.Delegate.Remove(this.gg, value)));
+                this.getPageFactoryProduct2JsonCompleted = ((GetPageFactoryProduct2JsonCompletedEventHandler)(System.Delegate.Remove(this.getPageFactoryProduct2JsonCompleted, value)));
             }
         }
         
         public event GetClassDiscount4Page4JsonCompletedEventHandler GetClassDiscount4Page4JsonCompleted {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             add {
-                this.gh = ((GetClassDiscount4Page4JsonCompletedEventHandler)(System.Delegate.Combine(this.gh, value)));
+                this.getClassDiscount4Page4JsonCompleted = ((GetClassDiscount4Page4JsonCompletedEventHandler)(System.Delegate.Combine(this.getClassDiscount4Page4JsonCompleted, value)));
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             remove {
-                this.gh = ((GetClassDiscount4Page4JsonCompletedEventHandler)(System.Delegate.Remove(this.gh, value)));
+                this.getClassDiscount4Page4JsonCompleted = ((GetClassDiscount4Page4JsonCompletedEventHandler)(System.Delegate.Remove(this.getClassDiscount4Page4JsonCompleted, value)));
             }
         }
         
         public event GetUGCBrandCountCompletedEventHandler GetUGCBrandCountCompleted {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             add {
-                this.gi = ((GetUGCBrandCountCompletedEventHandler)(System.Delegate.Combine(this.gi, value)));
+                this.getUGCBrandCountCompleted = ((GetUGCBrandCountCompletedEventHandler)(System.Delegate.Combine(this.getUGCBrandCountCompleted, value)));
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             remove {
-                this.gi = ((GetUGCBrandCountCompletedEventHandler)(System.Delegate.Remove(this.gi, value)));
+                this.getUGCBrandCountCompleted = ((GetUGCBrandCountCompletedEventHandler)(System.Delegate.Remove(this.getUGCBrandCountCompleted, value)));
             }
         }
         
         public event GetUGCUploaderCountCompletedEventHandler GetUGCUploaderCountCompleted {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             add {
-                this.gj = ((GetUGCUploaderCountCompletedEventHandler)(System.Delegate.Combine(this.gj, value)));
+                this.getUGCUploaderCountCompleted = ((GetUGCUploaderCountCompletedEventHandler)(System.Delegate.Combine(this.getUGCUploaderCountCompleted, value)));
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             remove {
-                this.gj = ((GetUGCUploaderCountCompletedEventHandler)(System.Delegate.Remove(this.gj, value)));
+                this.getUGCUploaderCountCompleted = ((GetUGCUploaderCountCompletedEventHandler)(System.Delegate.Remove(this.getUGCUploaderCountCompleted, value)));
             }
         }
         
         public event GetDq123PraiseCountCompletedEventHandler GetDq123PraiseCountCompleted {
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             add {
-                this.gk = ((GetDq123PraiseCountCompletedEventHandler)(System.Delegate.Combine(this.gk, value)));
+                this.getDq123PraiseCountCompleted = ((GetDq123PraiseCountCompletedEventHandler)(System.Delegate.Combine(this.getDq123PraiseCountCompleted, value)));
             }
             [System.Runtime.CompilerServices.MethodImpl(System.Runtime.CompilerServices.MethodImplOptions.Synchronized)]
             remove {
-                this.gk = ((GetDq123PraiseCountCompletedEventHandler)(System.Delegate.Remove(this.gk, value)));
+                this.getDq123PraiseCountCompleted = ((GetDq123PraiseCountCompletedEventHandler)(System.Delegate.Remove(this.getDq123PraiseCountCompleted, value)));
             }
         }
     }

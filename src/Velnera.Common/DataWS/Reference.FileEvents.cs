@@ -9,226 +9,226 @@ namespace Velnera.Common.DataWS
     {
         public event GetFileDs2JsonCompletedEventHandler GetFileDs2JsonCompleted {
             add {
-                this.io = ((GetFileDs2JsonCompletedEventHandler)(System.Delegate.Combine(this.io, value)));
+                this.getFileDs2JsonCompleted = ((GetFileDs2JsonCompletedEventHandler)(System.Delegate.Combine(this.getFileDs2JsonCompleted, value)));
             }
             remove {
-                this.io = ((GetFileDs2JsonCompletedEventHandler)(System.Delegate.Remove(this.io, value)));
+                this.getFileDs2JsonCompleted = ((GetFileDs2JsonCompletedEventHandler)(System.Delegate.Remove(this.getFileDs2JsonCompleted, value)));
             }
         }
 
         public event GetFileJsonCompletedEventHandler GetFileJsonCompleted {
             add {
-                this.ip = ((GetFileJsonCompletedEventHandler)(System.Delegate.Combine(this.ip, value)));
+                this.getFileJsonCompleted = ((GetFileJsonCompletedEventHandler)(System.Delegate.Combine(this.getFileJsonCompleted, value)));
             }
             remove {
-                this.ip = ((GetFileJsonCompletedEventHandler)(System.Delegate.Remove(this.ip, value)));
+                this.getFileJsonCompleted = ((GetFileJsonCompletedEventHandler)(System.Delegate.Remove(this.getFileJsonCompleted, value)));
             }
         }
 
         public event GetFileDs3CompletedEventHandler GetFileDs3Completed {
             add {
-                this.iq = ((GetFileDs3CompletedEventHandler)(System.Delegate.Combine(this.iq, value)));
+                this.getFileDs3Completed = ((GetFileDs3CompletedEventHandler)(System.Delegate.Combine(this.getFileDs3Completed, value)));
             }
             remove {
-                this.iq = ((GetFileDs3CompletedEventHandler)(System.Delegate.Remove(this.iq, value)));
+                this.getFileDs3Completed = ((GetFileDs3CompletedEventHandler)(System.Delegate.Remove(this.getFileDs3Completed, value)));
             }
         }
         
         public event GetFileDs4CompletedEventHandler GetFileDs4Completed {
             add {
-                this.ir = ((GetFileDs4CompletedEventHandler)(System.Delegate.Combine(this.ir, value)));
+                this.getFileDs4Completed = ((GetFileDs4CompletedEventHandler)(System.Delegate.Combine(this.getFileDs4Completed, value)));
             }
             remove {
-                this.ir = ((GetFileDs4CompletedEventHandler)(System.Delegate.Remove(this.ir, value)));
+                this.getFileDs4Completed = ((GetFileDs4CompletedEventHandler)(System.Delegate.Remove(this.getFileDs4Completed, value)));
             }
         }
         
         public event SetSnapFileNameCompletedEventHandler SetSnapFileNameCompleted {
             add {
-                this.it = ((SetSnapFileNameCompletedEventHandler)(System.Delegate.Combine(this.it, value)));
+                this.setSnapFileNameCompleted = ((SetSnapFileNameCompletedEventHandler)(System.Delegate.Combine(this.setSnapFileNameCompleted, value)));
             }
             remove {
-                this.it = ((SetSnapFileNameCompletedEventHandler)(System.Delegate.Remove(this.it, value)));
+                this.setSnapFileNameCompleted = ((SetSnapFileNameCompletedEventHandler)(System.Delegate.Remove(this.setSnapFileNameCompleted, value)));
             }
         }
         
         public event SetStatusCompletedEventHandler SetStatusCompleted {
             add {
-                this.iu = ((SetStatusCompletedEventHandler)(System.Delegate.Combine(this.iu, value)));
+                this.setStatusCompleted = ((SetStatusCompletedEventHandler)(System.Delegate.Combine(this.setStatusCompleted, value)));
             }
             remove {
-                this.iu = ((SetStatusCompletedEventHandler)(System.Delegate.Remove(this.iu, value)));
+                this.setStatusCompleted = ((SetStatusCompletedEventHandler)(System.Delegate.Remove(this.setStatusCompleted, value)));
             }
         }
         
         public event DeleteUpdoadFileCompletedEventHandler DeleteUpdoadFileCompleted {
             add {
-                this.iv = ((DeleteUpdoadFileCompletedEventHandler)(System.Delegate.Combine(this.iv, value)));
+                this.deleteUpdoadFileCompleted = ((DeleteUpdoadFileCompletedEventHandler)(System.Delegate.Combine(this.deleteUpdoadFileCompleted, value)));
             }
             remove {
-                this.iv = ((DeleteUpdoadFileCompletedEventHandler)(System.Delegate.Remove(this.iv, value)));
+                this.deleteUpdoadFileCompleted = ((DeleteUpdoadFileCompletedEventHandler)(System.Delegate.Remove(this.deleteUpdoadFileCompleted, value)));
             }
         }
         
         public event InsertErrorCorrectCompletedEventHandler InsertErrorCorrectCompleted {
             add {
-                this.iw = ((InsertErrorCorrectCompletedEventHandler)(System.Delegate.Combine(this.iw, value)));
+                this.insertErrorCorrectCompleted = ((InsertErrorCorrectCompletedEventHandler)(System.Delegate.Combine(this.insertErrorCorrectCompleted, value)));
             }
             remove {
-                this.iw = ((InsertErrorCorrectCompletedEventHandler)(System.Delegate.Remove(this.iw, value)));
+                this.insertErrorCorrectCompleted = ((InsertErrorCorrectCompletedEventHandler)(System.Delegate.Remove(this.insertErrorCorrectCompleted, value)));
             }
         }
         
         public event DownloadFileCompletedEventHandler DownloadFileCompleted {
             add {
-                this.ix = ((DownloadFileCompletedEventHandler)(System.Delegate.Combine(this.ix, value)));
+                this.downloadFileCompleted = ((DownloadFileCompletedEventHandler)(System.Delegate.Combine(this.downloadFileCompleted, value)));
             }
             remove {
-                this.ix = ((DownloadFileCompletedEventHandler)(System.Delegate.Remove(this.ix, value)));
+                this.downloadFileCompleted = ((DownloadFileCompletedEventHandler)(System.Delegate.Remove(this.downloadFileCompleted, value)));
             }
         }
         
         public event UploadFileCompletedEventHandler UploadFileCompleted {
             add {
-                this.iy = ((UploadFileCompletedEventHandler)(System.Delegate.Combine(this.iy, value)));
+                this.uploadFileCompleted = ((UploadFileCompletedEventHandler)(System.Delegate.Combine(this.uploadFileCompleted, value)));
             }
             remove {
-                this.iy = ((UploadFileCompletedEventHandler)(System.Delegate.Remove(this.iy, value)));
+                this.uploadFileCompleted = ((UploadFileCompletedEventHandler)(System.Delegate.Remove(this.uploadFileCompleted, value)));
             }
         }
         
         public event UploadWinnerFileCompletedEventHandler UploadWinnerFileCompleted {
             add {
-                this.iz = ((UploadWinnerFileCompletedEventHandler)(System.Delegate.Combine(this.iz, value)));
+                this.uploadWinnerFileCompleted = ((UploadWinnerFileCompletedEventHandler)(System.Delegate.Combine(this.uploadWinnerFileCompleted, value)));
             }
             remove {
-                this.iz = ((UploadWinnerFileCompletedEventHandler)(System.Delegate.Remove(this.iz, value)));
+                this.uploadWinnerFileCompleted = ((UploadWinnerFileCompletedEventHandler)(System.Delegate.Remove(this.uploadWinnerFileCompleted, value)));
             }
         }
         
         public event UpdateMd5WinnerProjectsCompletedEventHandler UpdateMd5WinnerProjectsCompleted {
             add {
-                this.ja = ((UpdateMd5WinnerProjectsCompletedEventHandler)(System.Delegate.Combine(this.ja, value)));
+                this.updateMd5WinnerProjectsCompleted = ((UpdateMd5WinnerProjectsCompletedEventHandler)(System.Delegate.Combine(this.updateMd5WinnerProjectsCompleted, value)));
             }
             remove {
-                this.ja = ((UpdateMd5WinnerProjectsCompletedEventHandler)(System.Delegate.Remove(this.ja, value)));
+                this.updateMd5WinnerProjectsCompleted = ((UpdateMd5WinnerProjectsCompletedEventHandler)(System.Delegate.Remove(this.updateMd5WinnerProjectsCompleted, value)));
             }
         }
         
         public event GetWinnerFileListCompletedEventHandler GetWinnerFileListCompleted {
             add {
-                this.jb = ((GetWinnerFileListCompletedEventHandler)(System.Delegate.Combine(this.jb, value)));
+                this.getWinnerFileListCompleted = ((GetWinnerFileListCompletedEventHandler)(System.Delegate.Combine(this.getWinnerFileListCompleted, value)));
             }
             remove {
-                this.jb = ((GetWinnerFileListCompletedEventHandler)(System.Delegate.Remove(this.jb, value)));
+                this.getWinnerFileListCompleted = ((GetWinnerFileListCompletedEventHandler)(System.Delegate.Remove(this.getWinnerFileListCompleted, value)));
             }
         }
         
         public event GetWinnerFileList2CompletedEventHandler GetWinnerFileList2Completed {
             add {
-                this.jc = ((GetWinnerFileList2CompletedEventHandler)(System.Delegate.Combine(this.jc, value)));
+                this.getWinnerFileList2Completed = ((GetWinnerFileList2CompletedEventHandler)(System.Delegate.Combine(this.getWinnerFileList2Completed, value)));
             }
             remove {
-                this.jc = ((GetWinnerFileList2CompletedEventHandler)(System.Delegate.Remove(this.jc, value)));
+                this.getWinnerFileList2Completed = ((GetWinnerFileList2CompletedEventHandler)(System.Delegate.Remove(this.getWinnerFileList2Completed, value)));
             }
         }
         
         public event GetWinnerFileList4JsonExtCompletedEventHandler GetWinnerFileList4JsonExtCompleted {
             add {
-                this.jd = ((GetWinnerFileList4JsonExtCompletedEventHandler)(System.Delegate.Combine(this.jd, value)));
+                this.getWinnerFileList4JsonExtCompleted = ((GetWinnerFileList4JsonExtCompletedEventHandler)(System.Delegate.Combine(this.getWinnerFileList4JsonExtCompleted, value)));
             }
             remove {
-                this.jd = ((GetWinnerFileList4JsonExtCompletedEventHandler)(System.Delegate.Remove(this.jd, value)));
+                this.getWinnerFileList4JsonExtCompleted = ((GetWinnerFileList4JsonExtCompletedEventHandler)(System.Delegate.Remove(this.getWinnerFileList4JsonExtCompleted, value)));
             }
         }
         
         public event GetWinnerFileList4JsonExt2CompletedEventHandler GetWinnerFileList4JsonExt2Completed {
             add {
-                this.je = ((GetWinnerFileList4JsonExt2CompletedEventHandler)(System.Delegate.Combine(this.je, value)));
+                this.getWinnerFileList4JsonExt2Completed = ((GetWinnerFileList4JsonExt2CompletedEventHandler)(System.Delegate.Combine(this.getWinnerFileList4JsonExt2Completed, value)));
             }
             remove {
-                this.je = ((GetWinnerFileList4JsonExt2CompletedEventHandler)(System.Delegate.Remove(this.je, value)));
+                this.getWinnerFileList4JsonExt2Completed = ((GetWinnerFileList4JsonExt2CompletedEventHandler)(System.Delegate.Remove(this.getWinnerFileList4JsonExt2Completed, value)));
             }
         }
         
         public event GetWinnerProjectListCompletedEventHandler GetWinnerProjectListCompleted {
             add {
-                this.jf = ((GetWinnerProjectListCompletedEventHandler)(System.Delegate.Combine(this.jf, value)));
+                this.getWinnerProjectListCompleted = ((GetWinnerProjectListCompletedEventHandler)(System.Delegate.Combine(this.getWinnerProjectListCompleted, value)));
             }
             remove {
-                this.jf = ((GetWinnerProjectListCompletedEventHandler)(System.Delegate.Remove(this.jf, value)));
+                this.getWinnerProjectListCompleted = ((GetWinnerProjectListCompletedEventHandler)(System.Delegate.Remove(this.getWinnerProjectListCompleted, value)));
             }
         }
         
         public event GetWinnerFileListExtCompletedEventHandler GetWinnerFileListExtCompleted {
             add {
-                this.jg = ((GetWinnerFileListExtCompletedEventHandler)(System.Delegate.Combine(this.jg, value)));
+                this.getWinnerFileListExtCompleted = ((GetWinnerFileListExtCompletedEventHandler)(System.Delegate.Combine(this.getWinnerFileListExtCompleted, value)));
             }
             remove {
-                this.jg = ((GetWinnerFileListExtCompletedEventHandler)(System.Delegate.Remove(this.jg, value)));
+                this.getWinnerFileListExtCompleted = ((GetWinnerFileListExtCompletedEventHandler)(System.Delegate.Remove(this.getWinnerFileListExtCompleted, value)));
             }
         }
         
         public event DownloadWinnerFileCompletedEventHandler DownloadWinnerFileCompleted {
             add {
-                this.jh = ((DownloadWinnerFileCompletedEventHandler)(System.Delegate.Combine(this.jh, value)));
+                this.downloadWinnerFileCompleted = ((DownloadWinnerFileCompletedEventHandler)(System.Delegate.Combine(this.downloadWinnerFileCompleted, value)));
             }
             remove {
-                this.jh = ((DownloadWinnerFileCompletedEventHandler)(System.Delegate.Remove(this.jh, value)));
+                this.downloadWinnerFileCompleted = ((DownloadWinnerFileCompletedEventHandler)(System.Delegate.Remove(this.downloadWinnerFileCompleted, value)));
             }
         }
         
         public event DownloadImportMyProductFileCompletedEventHandler DownloadImportMyProductFileCompleted {
             add {
-                this.ji = ((DownloadImportMyProductFileCompletedEventHandler)(System.Delegate.Combine(this.ji, value)));
+                this.downloadImportMyProductFileCompleted = ((DownloadImportMyProductFileCompletedEventHandler)(System.Delegate.Combine(this.downloadImportMyProductFileCompleted, value)));
             }
             remove {
-                this.ji = ((DownloadImportMyProductFileCompletedEventHandler)(System.Delegate.Remove(this.ji, value)));
+                this.downloadImportMyProductFileCompleted = ((DownloadImportMyProductFileCompletedEventHandler)(System.Delegate.Remove(this.downloadImportMyProductFileCompleted, value)));
             }
         }
         
         public event DownloadWinnerFileOrTemplateCompletedEventHandler DownloadWinnerFileOrTemplateCompleted {
             add {
-                this.jj = ((DownloadWinnerFileOrTemplateCompletedEventHandler)(System.Delegate.Combine(this.jj, value)));
+                this.downloadWinnerFileOrTemplateCompleted = ((DownloadWinnerFileOrTemplateCompletedEventHandler)(System.Delegate.Combine(this.downloadWinnerFileOrTemplateCompleted, value)));
             }
             remove {
-                this.jj = ((DownloadWinnerFileOrTemplateCompletedEventHandler)(System.Delegate.Remove(this.jj, value)));
+                this.downloadWinnerFileOrTemplateCompleted = ((DownloadWinnerFileOrTemplateCompletedEventHandler)(System.Delegate.Remove(this.downloadWinnerFileOrTemplateCompleted, value)));
             }
         }
         
         public event DeleteProjectsCompletedEventHandler DeleteProjectsCompleted {
             add {
-                this.jk = ((DeleteProjectsCompletedEventHandler)(System.Delegate.Combine(this.jk, value)));
+                this.deleteProjectsCompleted = ((DeleteProjectsCompletedEventHandler)(System.Delegate.Combine(this.deleteProjectsCompleted, value)));
             }
             remove {
-                this.jk = ((DeleteProjectsCompletedEventHandler)(System.Delegate.Remove(this.jk, value)));
+                this.deleteProjectsCompleted = ((DeleteProjectsCompletedEventHandler)(System.Delegate.Remove(this.deleteProjectsCompleted, value)));
             }
         }
         
         public event DeleteWinnerFileCompletedEventHandler DeleteWinnerFileCompleted {
             add {
-                this.jl = ((DeleteWinnerFileCompletedEventHandler)(System.Delegate.Combine(this.jl, value)));
+                this.deleteWinnerFileCompleted = ((DeleteWinnerFileCompletedEventHandler)(System.Delegate.Combine(this.deleteWinnerFileCompleted, value)));
             }
             remove {
-                this.jl = ((DeleteWinnerFileCompletedEventHandler)(System.Delegate.Remove(this.jl, value)));
+                this.deleteWinnerFileCompleted = ((DeleteWinnerFileCompletedEventHandler)(System.Delegate.Remove(this.deleteWinnerFileCompleted, value)));
             }
         }
         
         public event GetDsBySqlCompletedEventHandler GetDsBySqlCompleted {
             add {
-                this.jm = ((GetDsBySqlCompletedEventHandler)(System.Delegate.Combine(this.jm, value)));
+                this.getDsBySqlCompleted = ((GetDsBySqlCompletedEventHandler)(System.Delegate.Combine(this.getDsBySqlCompleted, value)));
             }
             remove {
-                this.jm = ((GetDsBySqlCompletedEventHandler)(System.Delegate.Remove(this.jm, value)));
+                this.getDsBySqlCompleted = ((GetDsBySqlCompletedEventHandler)(System.Delegate.Remove(this.getDsBySqlCompleted, value)));
             }
         }
         
         public event GetDsCountBySqlCompletedEventHandler GetDsCountBySqlCompleted {
             add {
-                this.jn = ((GetDsCountBySqlCompletedEventHandler)(System.Delegate.Combine(this.jn, value)));
+                this.getDsCountBySqlCompleted = ((GetDsCountBySqlCompletedEventHandler)(System.Delegate.Combine(this.getDsCountBySqlCompleted, value)));
             }
             remove {
-                this.jn = ((GetDsCountBySqlCompletedEventHandler)(System.Delegate.Remove(this.jn, value)));
+                this.getDsCountBySqlCompleted = ((GetDsCountBySqlCompletedEventHandler)(System.Delegate.Remove(this.getDsCountBySqlCompleted, value)));
             }
         }
 
@@ -236,11 +236,11 @@ namespace Velnera.Common.DataWS
         {
             add
             {
-                this.jo = ((GetDsBySql4JsonCompletedEventHandler)(System.Delegate.Combine(this.jo, value)));
+                this.getDsBySql4JsonCompleted = ((GetDsBySql4JsonCompletedEventHandler)(System.Delegate.Combine(this.getDsBySql4JsonCompleted, value)));
             }
             remove
             {
-                this.jo = ((GetDsBySql4JsonCompletedEventHandler)(System.Delegate.Remove(this.jo, value)));
+                this.getDsBySql4JsonCompleted = ((GetDsBySql4JsonCompletedEventHandler)(System.Delegate.Remove(this.getDsBySql4JsonCompleted, value)));
             }
         }
 
@@ -248,11 +248,11 @@ namespace Velnera.Common.DataWS
         {
             add
             {
-                this.jp = ((GetInitDataList4JsonCompletedEventHandler)(System.Delegate.Combine(this.jp, value)));
+                this.getInitDataList4JsonCompleted = ((GetInitDataList4JsonCompletedEventHandler)(System.Delegate.Combine(this.getInitDataList4JsonCompleted, value)));
             }
             remove
             {
-                this.jp = ((GetInitDataList4JsonCompletedEventHandler)(System.Delegate.Remove(this.jp, value)));
+                this.getInitDataList4JsonCompleted = ((GetInitDataList4JsonCompletedEventHandler)(System.Delegate.Remove(this.getInitDataList4JsonCompleted, value)));
             }
         }
     }

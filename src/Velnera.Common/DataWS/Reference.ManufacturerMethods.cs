@@ -18,9 +18,9 @@ namespace Velnera.Common.DataWS {
         }
         
         private void OnGetPageFactoryProductJsonOperationCompleted(object arg) {
-            if ((this.gf != null)) {
+            if ((this.getPageFactoryProductJsonCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs e = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.gf(this, new GetPageFactoryProductJsonCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.getPageFactoryProductJsonCompleted(this, new GetPageFactoryProductJsonCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -53,9 +53,9 @@ namespace Velnera.Common.DataWS {
         }
         
         private void OnGetPageFactoryProduct2JsonOperationCompleted(object arg) {
-            if ((this.gg != null)) {
+            if ((this.getPageFactoryProduct2JsonCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs e = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.gg(this, new GetPageFactoryProduct2JsonCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.getPageFactoryProduct2JsonCompleted(this, new GetPageFactoryProduct2JsonCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -88,9 +88,9 @@ namespace Velnera.Common.DataWS {
         }
         
         private void OnGetClassDiscount4Page4JsonOperationCompleted(object arg) {
-            if ((this.gh != null)) {
+            if ((this.getClassDiscount4Page4JsonCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs e = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.gh(this, new GetClassDiscount4Page4JsonCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.getClassDiscount4Page4JsonCompleted(this, new GetClassDiscount4Page4JsonCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -121,9 +121,9 @@ namespace Velnera.Common.DataWS {
         }
         
         private void OnGetUGCBrandCountOperationCompleted(object arg) {
-            if ((this.gi != null)) {
+            if ((this.getUGCBrandCountCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs e = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.gi(this, new GetUGCBrandCountCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.getUGCBrandCountCompleted(this, new GetUGCBrandCountCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -154,9 +154,9 @@ namespace Velnera.Common.DataWS {
         }
         
         private void OnGetUGCUploaderCountOperationCompleted(object arg) {
-            if ((this.gj != null)) {
+            if ((this.getUGCUploaderCountCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs e = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.gj(this, new GetUGCUploaderCountCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.getUGCUploaderCountCompleted(this, new GetUGCUploaderCountCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         
@@ -187,9 +187,9 @@ namespace Velnera.Common.DataWS {
         }
         
         private void OnGetDq123PraiseCountOperationCompleted(object arg) {
-            if ((this.gk != null)) {
+            if ((this.getDq123PraiseCountCompleted != null)) {
                 System.Web.Services.Protocols.InvokeCompletedEventArgs e = ((System.Web.Services.Protocols.InvokeCompletedEventArgs)(arg));
-                this.gk(this, new GetDq123PraiseCountCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
+                this.getDq123PraiseCountCompleted(this, new GetDq123PraiseCountCompletedEventArgs(e.Results, e.Error, e.Cancelled, e.UserState));
             }
         }
         

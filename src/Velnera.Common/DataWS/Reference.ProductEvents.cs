@@ -8,170 +8,170 @@ namespace Velnera.Common.DataWS {
         
         /// <remarks/>
         public event GetPageProductListFromIndex2CompletedEventHandler GetPageProductListFromIndex2Completed {
-            add { hk += value; }
-            remove { hk -= value; }
+            add { getPageProductListFromIndex2Completed += value; }
+            remove { getPageProductListFromIndex2Completed -= value; }
         }
         
         /// <remarks/>
         public event GetPageProductListFromIndexCompletedEventHandler GetPageProductListFromIndexCompleted {
-            add { hl += value; }
-            remove { hl -= value; }
+            add { getPageProductListFromIndexCompleted += value; }
+            remove { getPageProductListFromIndexCompleted -= value; }
         }
         
         /// <remarks/>
         public event GetPageProductModalListFromIndexCompletedEventHandler GetPageProductModalListFromIndexCompleted {
-            add { hm += value; }
-            remove { hm -= value; }
+            add { getPageProductModalListFromIndexCompleted += value; }
+            remove { getPageProductModalListFromIndexCompleted -= value; }
         }
         
         /// <remarks/>
         public event GetPageProductListCountFromIndexCompletedEventHandler GetPageProductListCountFromIndexCompleted {
-            add { hn += value; }
-            remove { hn -= value; }
+            add { getPageProductListCountFromIndexCompleted += value; }
+            remove { getPageProductListCountFromIndexCompleted -= value; }
         }
         
         /// <remarks/>
         public event GetProductInfoCompletedEventHandler GetProductInfoCompleted {
-            add { ho += value; }
-            remove { ho -= value; }
+            add { getProductInfoCompleted += value; }
+            remove { getProductInfoCompleted -= value; }
         }
         
         /// <remarks/>
         public event GetProductInfo2CompletedEventHandler GetProductInfo2Completed {
-            add { hp += value; }
-            remove { hp -= value; }
+            add { getProductInfo2Completed += value; }
+            remove { getProductInfo2Completed -= value; }
         }
         
         /// <remarks/>
         public event GetProductInfoFromModelCompletedEventHandler GetProductInfoFromModelCompleted {
-            add { hq += value; }
-            remove { hq -= value; }
+            add { getProductInfoFromModelCompleted += value; }
+            remove { getProductInfoFromModelCompleted -= value; }
         }
         
         /// <remarks/>
         public event GetProductListXmlCompletedEventHandler GetProductListXmlCompleted {
-            add { hr += value; }
-            remove { hr -= value; }
+            add { getProductListXmlCompleted += value; }
+            remove { getProductListXmlCompleted -= value; }
         }
         
         /// <remarks/>
         public event GetProductListCompletedEventHandler GetProductListCompleted {
-            add { hs += value; }
-            remove { hs -= value; }
+            add { getProductListCompleted += value; }
+            remove { getProductListCompleted -= value; }
         }
         
         /// <remarks/>
         public event GetProductList2CompletedEventHandler GetProductList2Completed {
-            add { ht += value; }
-            remove { ht -= value; }
+            add { getProductList2Completed += value; }
+            remove { getProductList2Completed -= value; }
         }
         
         /// <remarks/>
         public event GetProductList2PageCompletedEventHandler GetProductList2PageCompleted {
-            add { hu += value; }
-            remove { hu -= value; }
+            add { getProductList2PageCompleted += value; }
+            remove { getProductList2PageCompleted -= value; }
         }
         
         /// <remarks/>
         public event GetProductList2CountCompletedEventHandler GetProductList2CountCompleted {
-            add { hv += value; }
-            remove { hv -= value; }
+            add { getProductList2CountCompleted += value; }
+            remove { getProductList2CountCompleted -= value; }
         }
         
         /// <remarks/>
         public event GetProductListAllInfoCompletedEventHandler GetProductListAllInfoCompleted {
-            add { hw += value; }
-            remove { hw -= value; }
+            add { getProductListAllInfoCompleted += value; }
+            remove { getProductListAllInfoCompleted -= value; }
         }
         
         /// <remarks/>
         public event GetProductModelListCompletedEventHandler GetProductModelListCompleted {
-            add { hx += value; }
-            remove { hx -= value; }
+            add { getProductModelListCompleted += value; }
+            remove { getProductModelListCompleted -= value; }
         }
         
         /// <remarks/>
         public event GetProductModelListByQueryValCompletedEventHandler GetProductModelListByQueryValCompleted {
-            add { hy += value; }
-            remove { hy -= value; }
+            add { getProductModelListByQueryValCompleted += value; }
+            remove { getProductModelListByQueryValCompleted -= value; }
         }
         
         /// <remarks/>
         public event GetPageProductListCompletedEventHandler GetPageProductListCompleted {
-            add { hz += value; }
-            remove { hz -= value; }
+            add { getPageProductListCompleted += value; }
+            remove { getPageProductListCompleted -= value; }
         }
         
         /// <remarks/>
         public event GetProductListCountCompletedEventHandler GetProductListCountCompleted {
-            add { ia += value; }
-            remove { ia -= value; }
+            add { getProductListCountCompleted += value; }
+            remove { getProductListCountCompleted -= value; }
         }
         
         /// <remarks/>
         public event GetProductInnerModelListCompletedEventHandler GetProductInnerModelListCompleted {
-            add { ib += value; }
-            remove { ib -= value; }
+            add { getProductInnerModelListCompleted += value; }
+            remove { getProductInnerModelListCompleted -= value; }
         }
         
         /// <remarks/>
         public event GetProductAppendixListCompletedEventHandler GetProductAppendixListCompleted {
-            add { ic += value; }
-            remove { ic -= value; }
+            add { getProductAppendixListCompleted += value; }
+            remove { getProductAppendixListCompleted -= value; }
         }
         
         /// <remarks/>
         public event GetInitDataListCompletedEventHandler GetInitDataListCompleted {
-            add { id += value; }
-            remove { id -= value; }
+            add { getInitDataListCompleted += value; }
+            remove { getInitDataListCompleted -= value; }
         }
         
         /// <remarks/>
         public event GetBinaryFileCompletedEventHandler GetBinaryFileCompleted {
-            add { ie += value; }
-            remove { ie -= value; }
+            add { getBinaryFileCompleted += value; }
+            remove { getBinaryFileCompleted -= value; }
         }
         
         /// <remarks/>
         public event GetFileListCompletedEventHandler GetFileListCompleted {
-            add { ig += value; }
-            remove { ig -= value; }
+            add { getFileListCompleted += value; }
+            remove { getFileListCompleted -= value; }
         }
         
         /// <remarks/>
         public event UpdateDataTableCompletedEventHandler UpdateDataTableCompleted {
-            add { ih += value; }
-            remove { ih -= value; }
+            add { updateDataTableCompleted += value; }
+            remove { updateDataTableCompleted -= value; }
         }
         
         /// <remarks/>
         public event GetTableStructureCompletedEventHandler GetTableStructureCompleted {
-            add { ii += value; }
-            remove { ii -= value; }
+            add { getTableStructureCompleted += value; }
+            remove { getTableStructureCompleted -= value; }
         }
         
         /// <remarks/>
         public event BuildIndexDBCompletedEventHandler BuildIndexDBCompleted {
-            add { ij += value; }
-            remove { ij -= value; }
+            add { buildIndexDBCompleted += value; }
+            remove { buildIndexDBCompleted -= value; }
         }
         
         /// <remarks/>
         public event GetUploadFileListCompletedEventHandler GetUploadFileListCompleted {
-            add { ik += value; }
-            remove { ik -= value; }
+            add { getUploadFileListCompleted += value; }
+            remove { getUploadFileListCompleted -= value; }
         }
         
         /// <remarks/>
         public event GetFileDsCompletedEventHandler GetFileDsCompleted {
-            add { il += value; }
-            remove { il -= value; }
+            add { getFileDsCompleted += value; }
+            remove { getFileDsCompleted -= value; }
         }
 
         /// <remarks/>
         public event GetFileDs2CompletedEventHandler GetFileDs2Completed {
-            add { im += value; }
-            remove { im -= value; }
+            add { getFileDs2Completed += value; }
+            remove { getFileDs2Completed -= value; }
         }
     }
 }

@@ -8,158 +8,158 @@ namespace Velnera.Common.DataWS {
         
         /// <remarks/>
         public event DeleteCategoryAppendValueCompletedEventHandler DeleteCategoryAppendValueCompleted {
-            add { ae += value; }
-            remove { ae -= value; }
+            add { deleteCategoryAppendValueCompleted += value; }
+            remove { deleteCategoryAppendValueCompleted -= value; }
         }
         
         /// <remarks/>
         public event UpdateCategoryCompletedEventHandler UpdateCategoryCompleted {
-            add { af += value; }
-            remove { af -= value; }
+            add { updateCategoryCompleted += value; }
+            remove { updateCategoryCompleted -= value; }
         }
         
         /// <remarks/>
         public event InsertCategoryCompletedEventHandler InsertCategoryCompleted {
-            add { ag += value; }
-            remove { ag -= value; }
+            add { insertCategoryCompleted += value; }
+            remove { insertCategoryCompleted -= value; }
         }
         
         /// <remarks/>
         public event DeleteCategoryCompletedEventHandler DeleteCategoryCompleted {
-            add { ah += value; }
-            remove { ah -= value; }
+            add { deleteCategoryCompleted += value; }
+            remove { deleteCategoryCompleted -= value; }
         }
         
         /// <remarks/>
         public event InsertPraiseCompletedEventHandler InsertPraiseCompleted {
-            add { ai += value; }
-            remove { ai -= value; }
+            add { insertPraiseCompleted += value; }
+            remove { insertPraiseCompleted -= value; }
         }
         
         /// <remarks/>
         public event GetPraiseStatisticsCompletedEventHandler GetPraiseStatisticsCompleted {
-            add { aj += value; }
-            remove { aj -= value; }
+            add { getPraiseStatisticsCompleted += value; }
+            remove { getPraiseStatisticsCompleted -= value; }
         }
         
         /// <remarks/>
         public event GetPraiseUsersCompletedEventHandler GetPraiseUsersCompleted {
-            add { ak += value; }
-            remove { ak -= value; }
+            add { getPraiseUsersCompleted += value; }
+            remove { getPraiseUsersCompleted -= value; }
         }
         
         /// <remarks/>
         public event GetPraiseUsersDSCompletedEventHandler GetPraiseUsersDSCompleted {
-            add { al += value; }
-            remove { al -= value; }
+            add { getPraiseUsersDSCompleted += value; }
+            remove { getPraiseUsersDSCompleted -= value; }
         }
         
         /// <remarks/>
         public event GetLatestPraiseListJsonCompletedEventHandler GetLatestPraiseListJsonCompleted {
-            add { am += value; }
-            remove { am -= value; }
+            add { getLatestPraiseListJsonCompleted += value; }
+            remove { getLatestPraiseListJsonCompleted -= value; }
         }
         
         /// <remarks/>
         public event GetMostPopularPraiseListJsonCompletedEventHandler GetMostPopularPraiseListJsonCompleted {
-            add { an += value; }
-            remove { an -= value; }
+            add { getMostPopularPraiseListJsonCompleted += value; }
+            remove { getMostPopularPraiseListJsonCompleted -= value; }
         }
         
         /// <remarks/>
         public event DeleteSupplierCompletedEventHandler DeleteSupplierCompleted {
-            add { ao += value; }
-            remove { ao -= value; }
+            add { deleteSupplierCompleted += value; }
+            remove { deleteSupplierCompleted -= value; }
         }
         
         /// <remarks/>
         public event InsertSupplierCompletedEventHandler InsertSupplierCompleted {
-            add { ap += value; }
-            remove { ap -= value; }
+            add { insertSupplierCompleted += value; }
+            remove { insertSupplierCompleted -= value; }
         }
         
         /// <remarks/>
         public event UpdateSupplierCompletedEventHandler UpdateSupplierCompleted {
-            add { aq += value; }
-            remove { aq -= value; }
+            add { updateSupplierCompleted += value; }
+            remove { updateSupplierCompleted -= value; }
         }
         
         /// <remarks/>
         public event GetSupplierListCompletedEventHandler GetSupplierListCompleted {
-            add { ar += value; }
-            remove { ar -= value; }
+            add { getSupplierListCompleted += value; }
+            remove { getSupplierListCompleted -= value; }
         }
         
         /// <remarks/>
         public event GetSupplierDiscountListCompletedEventHandler GetSupplierDiscountListCompleted {
-            add { at += value; }
-            remove { at -= value; }
+            add { getSupplierDiscountListCompleted += value; }
+            remove { getSupplierDiscountListCompleted -= value; }
         }
         
         /// <remarks/>
         public event GetSupplierDiscountListOptionCompletedEventHandler GetSupplierDiscountListOptionCompleted {
-            add { au += value; }
-            remove { au -= value; }
+            add { getSupplierDiscountListOptionCompleted += value; }
+            remove { getSupplierDiscountListOptionCompleted -= value; }
         }
         
         /// <remarks/>
         public event GetSupplierDiscountList2CompletedEventHandler GetSupplierDiscountList2Completed {
-            add { av += value; }
-            remove { av -= value; }
+            add { getSupplierDiscountList2Completed += value; }
+            remove { getSupplierDiscountList2Completed -= value; }
         }
         
         /// <remarks/>
         public event HasSupplierManufacturerDiscountCompletedEventHandler HasSupplierManufacturerDiscountCompleted {
-            add { aw += value; }
-            remove { aw -= value; }
+            add { hasSupplierManufacturerDiscountCompleted += value; }
+            remove { hasSupplierManufacturerDiscountCompleted -= value; }
         }
         
         /// <remarks/>
         public event UpdateSupplierManufacturerDiscountCompletedEventHandler UpdateSupplierManufacturerDiscountCompleted {
-            add { ax += value; }
-            remove { ax -= value; }
+            add { updateSupplierManufacturerDiscountCompleted += value; }
+            remove { updateSupplierManufacturerDiscountCompleted -= value; }
         }
         
         /// <remarks/>
         public event HasSupplierClassDiscountCompletedEventHandler HasSupplierClassDiscountCompleted {
-            add { ay += value; }
-            remove { ay -= value; }
+            add { hasSupplierClassDiscountCompleted += value; }
+            remove { hasSupplierClassDiscountCompleted -= value; }
         }
         
         /// <remarks/>
         public event UpdateSupplierClassDiscountCompletedEventHandler UpdateSupplierClassDiscountCompleted {
-            add { az += value; }
-            remove { az -= value; }
+            add { updateSupplierClassDiscountCompleted += value; }
+            remove { updateSupplierClassDiscountCompleted -= value; }
         }
         
         /// <remarks/>
         public event GetClassDiscountCompletedEventHandler GetClassDiscountCompleted {
-            add { ba += value; }
-            remove { ba -= value; }
+            add { getClassDiscountCompleted += value; }
+            remove { getClassDiscountCompleted -= value; }
         }
         
         /// <remarks/>
         public event DeleteMySupplierDiscountCompletedEventHandler DeleteMySupplierDiscountCompleted {
-            add { bb += value; }
-            remove { bb -= value; }
+            add { deleteMySupplierDiscountCompleted += value; }
+            remove { deleteMySupplierDiscountCompleted -= value; }
         }
         
         /// <remarks/>
         public event GetClassDiscount4PageCompletedEventHandler GetClassDiscount4PageCompleted {
-            add { bc += value; }
-            remove { bc -= value; }
+            add { getClassDiscount4PageCompleted += value; }
+            remove { getClassDiscount4PageCompleted -= value; }
         }
         
         /// <remarks/>
         public event InsertDiscountCompletedEventHandler InsertDiscountCompleted {
-            add { bd += value; }
-            remove { bd -= value; }
+            add { insertDiscountCompleted += value; }
+            remove { insertDiscountCompleted -= value; }
         }
         
         /// <remarks/>
         public event GetPublicClassDiscountALLCompletedEventHandler GetPublicClassDiscountALLCompleted {
-            add { be += value; }
-            remove { be -= value; }
+            add { getPublicClassDiscountALLCompleted += value; }
+            remove { getPublicClassDiscountALLCompleted -= value; }
         }
     }
 }

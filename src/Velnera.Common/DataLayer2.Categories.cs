@@ -914,8 +914,8 @@ namespace Velnera.Common
 
             using (SocketClient client = new SocketClient(_SocketHost, _SocketPort))
             {
-                ushort serviceType;
-                ushort callID;
+                ushort resultService;
+                ushort resultFunction;
                 byte[][] retDatas;
 
                 if (dto != null)
@@ -927,13 +927,13 @@ namespace Velnera.Common
                     byte[][] inDatas = new byte[4][] { System.Text.Encoding.UTF8.GetBytes(m_Ticket), BitConverter.GetBytes(intPageSize), BitConverter.GetBytes(intPage), xMs.ToArray() };
                     xMs.Close();
 
-                    client.SendReceive(1, 150, inDatas, out serviceType, out callID, out retDatas);
+                    client.SendReceive((ushort)MsgCodeEnum.DataService, 150, inDatas, out resultService, out resultFunction, out retDatas);
                 }
                 else
                 {
                     byte[][] inDatas = new byte[3][] { System.Text.Encoding.UTF8.GetBytes(m_Ticket), BitConverter.GetBytes(intPageSize), BitConverter.GetBytes(intPage) };
 
-                    client.SendReceive(1, 150, inDatas, out serviceType, out callID, out retDatas);
+                    client.SendReceive((ushort)MsgCodeEnum.DataService, 150, inDatas, out resultService, out resultFunction, out retDatas);
                 }
 
                 if (retDatas != null && retDatas.Length > 1 && BitConverter.ToUInt16(retDatas[0], 0) == 1)

@@ -180,15 +180,15 @@ namespace Velnera.Common
             byte[] result = null;
             using (var client = new global::Utils.SocketAsync.SocketClient(_SocketHost, _SocketPort))
             {
-                ushort remoteCmdId;
-                ushort remoteSeq;
-                byte[][] inputs;
+                ushort resultService;
+                ushort resultFunction;
+                byte[][] resultBody;
 
-                client.SendReceive(1, 100, new[] { System.Text.Encoding.UTF8.GetBytes(m_Ticket), System.Text.Encoding.UTF8.GetBytes(F_Manufacturer_ID) },
-                out remoteCmdId, out remoteSeq, out inputs);
-                if (inputs != null && inputs.Length > 1 && BitConverter.ToUInt16(inputs[0], 0) == 1)
+                client.SendReceive((ushort)global::Utils.SocketAsync.MsgCodeEnum.DataService, 100, new[] { System.Text.Encoding.UTF8.GetBytes(m_Ticket), System.Text.Encoding.UTF8.GetBytes(F_Manufacturer_ID) },
+                out resultService, out resultFunction, out resultBody);
+                if (resultBody != null && resultBody.Length > 1 && BitConverter.ToUInt16(resultBody[0], 0) == 1)
                 {
-                    result = inputs[1];
+                    result = resultBody[1];
                 }
             }
             return result;

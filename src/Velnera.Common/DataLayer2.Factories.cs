@@ -101,14 +101,14 @@ namespace Velnera.Common
             int result = -1;
             using (global::Utils.SocketAsync.SocketClient s = new global::Utils.SocketAsync.SocketClient(_SocketHost, _SocketPort))
             {
-                ushort iSource, iFunctionId;
+                ushort resultService, resultFunction;
                 byte[][] resultBody;
                 byte[][] datas = new byte[][] {
                     System.Text.Encoding.UTF8.GetBytes(m_Ticket),
                     System.Text.Encoding.UTF8.GetBytes(F_Product_ID),
                 };
 
-                s.SendReceive(1, 110, datas, out iSource, out iFunctionId, out resultBody);
+                s.SendReceive((ushort)global::Utils.SocketAsync.MsgCodeEnum.DataService, 110, datas, out resultService, out resultFunction, out resultBody);
 
                 if (resultBody != null && resultBody.Length > 1 && BitConverter.ToUInt16(resultBody[0], 0) == 1)
                 {
@@ -162,7 +162,7 @@ namespace Velnera.Common
             byte[] result = null;
             using (global::Utils.SocketAsync.SocketClient s = new global::Utils.SocketAsync.SocketClient(_SocketHost, _SocketPort))
             {
-                ushort iSource, iFunctionId;
+                ushort resultService, resultFunction;
                 byte[][] resultBody;
                 byte[][] datas = new byte[][] {
                     System.Text.Encoding.UTF8.GetBytes(m_Ticket),
@@ -170,7 +170,7 @@ namespace Velnera.Common
                     BitConverter.GetBytes(userNum)
                 };
 
-                s.SendReceive(1, 80, datas, out iSource, out iFunctionId, out resultBody);
+                s.SendReceive((ushort)global::Utils.SocketAsync.MsgCodeEnum.DataService, 80, datas, out resultService, out resultFunction, out resultBody);
 
                 if (resultBody != null && resultBody.Length > 1 && BitConverter.ToUInt16(resultBody[0], 0) == 1)
                 {

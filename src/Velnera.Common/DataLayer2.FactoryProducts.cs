@@ -19,18 +19,18 @@ namespace Velnera.Common
             byte[] buffer = null;
             using (var socketClient = new global::Utils.SocketAsync.SocketClient(_SocketHost, _SocketPort))
             {
-                ushort moduleId, resultCode;
-                byte[][] datas;
+                ushort resultService, resultFunction;
+                byte[][] resultBody;
                 var xs = new System.Xml.Serialization.XmlSerializer(typeof(QueryFactoryProductDTO));
                 var ms = new System.IO.MemoryStream();
                 xs.Serialize(ms, dto);
-                byte[][] phase2_datas = new byte[][] { System.Text.Encoding.UTF8.GetBytes(m_Ticket), ms.ToArray() };
+                byte[][] body = new byte[][] { System.Text.Encoding.UTF8.GetBytes(m_Ticket), ms.ToArray() };
                 ms.Close();
-                socketClient.SendReceive(1, 210, phase2_datas, out moduleId, out resultCode, out datas);
-                if (datas != null)
-                    if (datas.Length > 1)
-                        if (BitConverter.ToUInt16(datas[0], 0) == 1)//noerror
-                            buffer = datas[1];
+                socketClient.SendReceive((ushort)global::Utils.SocketAsync.MsgCodeEnum.DataService, 210, body, out resultService, out resultFunction, out resultBody);
+                if (resultBody != null)
+                    if (resultBody.Length > 1)
+                        if (BitConverter.ToUInt16(resultBody[0], 0) == 1)//noerror
+                            buffer = resultBody[1];
             }
             return buffer;
         }
@@ -372,14 +372,14 @@ namespace Velnera.Common
             byte[] buffer = null;
             using (var socketClient = new global::Utils.SocketAsync.SocketClient(_SocketHost, _SocketPort))
             {
-                ushort moduleId, resultCode;
-                byte[][] datas;
-                byte[][] phase2_datas = new byte[][] { System.Text.Encoding.UTF8.GetBytes(m_Ticket) };
-                socketClient.SendReceive(1, 140, phase2_datas, out moduleId, out resultCode, out datas);
-                if (datas != null)
-                    if (datas.Length > 1)
-                        if (BitConverter.ToUInt16(datas[0], 0) == 1)//noerror
-                            buffer = datas[1];
+                ushort resultService, resultFunction;
+                byte[][] resultBody;
+                byte[][] body = new byte[][] { System.Text.Encoding.UTF8.GetBytes(m_Ticket) };
+                socketClient.SendReceive((ushort)global::Utils.SocketAsync.MsgCodeEnum.DataService, 140, body, out resultService, out resultFunction, out resultBody);
+                if (resultBody != null)
+                    if (resultBody.Length > 1)
+                        if (BitConverter.ToUInt16(resultBody[0], 0) == 1)//noerror
+                            buffer = resultBody[1];
             }
             return buffer;
         }        
@@ -431,26 +431,26 @@ namespace Velnera.Common
             byte[] buffer = null; 
              using (var socketClient = new   global::Utils.SocketAsync.SocketClient(_SocketHost,_SocketPort))
             {
-                ushort moduleId, resultCode;
-                byte[][] datas;
+                ushort resultService, resultFunction;
+                byte[][] resultBody;
                 if (dto != null)
                 {
                     var xs = new System.Xml.Serialization.XmlSerializer(typeof(QueryFactoryCabinetDTO));
                     var ms = new System.IO.MemoryStream();
                     xs.Serialize(ms, dto);
-                    byte[][] phase2_datas = new byte[][] { System.Text.Encoding.UTF8.GetBytes(m_Ticket), BitConverter.GetBytes(intPageSize), BitConverter.GetBytes(intPage), ms.ToArray() };
+                    byte[][] body = new byte[][] { System.Text.Encoding.UTF8.GetBytes(m_Ticket), BitConverter.GetBytes(intPageSize), BitConverter.GetBytes(intPage), ms.ToArray() };
                     ms.Close();
-                    socketClient.SendReceive(1, 160, phase2_datas, out moduleId, out resultCode, out datas);
+                    socketClient.SendReceive((ushort)global::Utils.SocketAsync.MsgCodeEnum.DataService, 160, body, out resultService, out resultFunction, out resultBody);
                 }
                 else
                 {
-                    byte[][] phase2_datas = new byte[][] { System.Text.Encoding.UTF8.GetBytes(m_Ticket), BitConverter.GetBytes(intPageSize), BitConverter.GetBytes(intPage) };
-                    socketClient.SendReceive(1, (ushort)(160), phase2_datas, out moduleId, out resultCode, out datas);
+                    byte[][] body = new byte[][] { System.Text.Encoding.UTF8.GetBytes(m_Ticket), BitConverter.GetBytes(intPageSize), BitConverter.GetBytes(intPage) };
+                    socketClient.SendReceive((ushort)global::Utils.SocketAsync.MsgCodeEnum.DataService, 160, body, out resultService, out resultFunction, out resultBody);
                 }
-                if (datas != null)
-                    if (datas.Length > 1)
-                        if (BitConverter.ToUInt16(datas[0], 0) == 1)//noerror
-                                buffer = datas[1];
+                if (resultBody != null)
+                    if (resultBody.Length > 1)
+                        if (BitConverter.ToUInt16(resultBody[0], 0) == 1)//noerror
+                                buffer = resultBody[1];
             }
             return buffer;
         }
@@ -459,26 +459,26 @@ namespace Velnera.Common
             byte[] buffer = null; 
              using (var socketClient = new   global::Utils.SocketAsync.SocketClient(_SocketHost,_SocketPort))
             {
-                ushort moduleId, resultCode;
-                byte[][] datas;
+                ushort resultService, resultFunction;
+                byte[][] resultBody;
                 if (dto != null)
                 {
                     var xs = new System.Xml.Serialization.XmlSerializer(typeof(QueryWinnerProjectDTO));
                     var ms = new System.IO.MemoryStream();
                     xs.Serialize(ms, dto);
-                    byte[][] phase2_datas = new byte[][] { System.Text.Encoding.UTF8.GetBytes(m_Ticket), BitConverter.GetBytes(intPageSize), BitConverter.GetBytes(intPage), System.Text.Encoding.ASCII.GetBytes(strOrderName), BitConverter.GetBytes(bSortType), ms.ToArray() };
+                    byte[][] body = new byte[][] { System.Text.Encoding.UTF8.GetBytes(m_Ticket), BitConverter.GetBytes(intPageSize), BitConverter.GetBytes(intPage), System.Text.Encoding.ASCII.GetBytes(strOrderName), BitConverter.GetBytes(bSortType), ms.ToArray() };
                     ms.Close();
-                    socketClient.SendReceive(1, 200, phase2_datas, out moduleId, out resultCode, out datas);
+                    socketClient.SendReceive((ushort)global::Utils.SocketAsync.MsgCodeEnum.DataService, 200, body, out resultService, out resultFunction, out resultBody);
                 }
                 else
                 {
-                    byte[][] phase2_datas = new byte[][] { System.Text.Encoding.UTF8.GetBytes(m_Ticket), BitConverter.GetBytes(intPageSize), BitConverter.GetBytes(intPage), System.Text.Encoding.ASCII.GetBytes(strOrderName), BitConverter.GetBytes(bSortType) };
-                    socketClient.SendReceive(1, (ushort)(200), phase2_datas, out moduleId, out resultCode, out datas);
+                    byte[][] body = new byte[][] { System.Text.Encoding.UTF8.GetBytes(m_Ticket), BitConverter.GetBytes(intPageSize), BitConverter.GetBytes(intPage), System.Text.Encoding.ASCII.GetBytes(strOrderName), BitConverter.GetBytes(bSortType) };
+                    socketClient.SendReceive((ushort)global::Utils.SocketAsync.MsgCodeEnum.DataService, 200, body, out resultService, out resultFunction, out resultBody);
                 }
-                if (datas != null)
-                    if (datas.Length > 1)
-                        if (BitConverter.ToUInt16(datas[0], 0) == 1)//noerror
-                            buffer = datas[1];
+                if (resultBody != null)
+                    if (resultBody.Length > 1)
+                        if (BitConverter.ToUInt16(resultBody[0], 0) == 1)//noerror
+                            buffer = resultBody[1];
             }
             return buffer;
         }
@@ -673,26 +673,26 @@ namespace Velnera.Common
             byte[] buffer = null;
             using (var socketClient = new global::Utils.SocketAsync.SocketClient(_SocketHost, _SocketPort))
             {
-                ushort moduleId, resultCode;
-                byte[][] datas;
+                ushort resultService, resultFunction;
+                byte[][] resultBody;
                 if (dto != null)
                 {
                     var xs = new System.Xml.Serialization.XmlSerializer(typeof(QueryFactoryDrawerDTO));
                     var ms = new System.IO.MemoryStream();
                     xs.Serialize(ms, dto);
-                    byte[][] phase2_datas = new byte[][] { System.Text.Encoding.UTF8.GetBytes(m_Ticket), BitConverter.GetBytes(intPageSize), BitConverter.GetBytes(intPage), ms.ToArray() };
+                    byte[][] body = new byte[][] { System.Text.Encoding.UTF8.GetBytes(m_Ticket), BitConverter.GetBytes(intPageSize), BitConverter.GetBytes(intPage), ms.ToArray() };
                     ms.Close();
-                    socketClient.SendReceive(1, 170, phase2_datas, out moduleId, out resultCode, out datas);
+                    socketClient.SendReceive((ushort)global::Utils.SocketAsync.MsgCodeEnum.DataService, 170, body, out resultService, out resultFunction, out resultBody);
                 }
                 else
                 {
-                    byte[][] phase2_datas = new byte[][] { System.Text.Encoding.UTF8.GetBytes(m_Ticket), BitConverter.GetBytes(intPageSize), BitConverter.GetBytes(intPage) };
-                    socketClient.SendReceive(1, 170, phase2_datas, out moduleId, out resultCode, out datas);
+                    byte[][] body = new byte[][] { System.Text.Encoding.UTF8.GetBytes(m_Ticket), BitConverter.GetBytes(intPageSize), BitConverter.GetBytes(intPage) };
+                    socketClient.SendReceive((ushort)global::Utils.SocketAsync.MsgCodeEnum.DataService, 170, body, out resultService, out resultFunction, out resultBody);
                 }
-                if (datas != null)
-                    if (datas.Length > 1)
-                        if (BitConverter.ToUInt16(datas[0], 0) == 1)//noerror
-                            buffer = datas[1];
+                if (resultBody != null)
+                    if (resultBody.Length > 1)
+                        if (BitConverter.ToUInt16(resultBody[0], 0) == 1)//noerror
+                            buffer = resultBody[1];
             }
             return buffer;
         }

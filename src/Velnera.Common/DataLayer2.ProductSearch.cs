@@ -206,8 +206,8 @@ namespace Velnera.Common
             byte[] dataresult = null;
             using (global::Utils.SocketAsync.SocketClient socketclient = new global::Utils.SocketAsync.SocketClient(_SocketHost, _SocketPort))
             {
-                ushort status;
-                ushort subcode;
+                ushort resultService;
+                ushort resultFunction;
                 byte[][] GetPageProductListFromIndexData;
                 if (dto != null)
                 {
@@ -223,7 +223,7 @@ namespace Velnera.Common
                                 ,stream.ToArray()
                             };
                     stream.Close();
-                    socketclient.SendReceive(1, 30, PostData, out status, out subcode, out GetPageProductListFromIndexData);
+                    socketclient.SendReceive((ushort)global::Utils.SocketAsync.MsgCodeEnum.DataService, 30, PostData, out resultService, out resultFunction, out GetPageProductListFromIndexData);
                 }
                 else
                 {
@@ -234,7 +234,7 @@ namespace Velnera.Common
                                 ,BitConverter.GetBytes(intPage)
                             };
 
-                    socketclient.SendReceive(1, 30, PostData, out status, out subcode, out GetPageProductListFromIndexData);
+                    socketclient.SendReceive((ushort)global::Utils.SocketAsync.MsgCodeEnum.DataService, 30, PostData, out resultService, out resultFunction, out GetPageProductListFromIndexData);
                 }
 
                 if (GetPageProductListFromIndexData != null && GetPageProductListFromIndexData.Length > 1)
@@ -480,15 +480,15 @@ namespace Velnera.Common
             byte[] dataresult = null;
             using (global::Utils.SocketAsync.SocketClient socketclient = new global::Utils.SocketAsync.SocketClient(_SocketHost, _SocketPort))
             {
-                ushort status;
-                ushort subcode;
+                ushort resultService;
+                ushort resultFunction;
                 byte[][] GetData4ProductSelect3Data;
                 byte[][] PostData = new byte[][]{
                             System.Text.Encoding.UTF8.GetBytes(m_Ticket),
                             System.Text.Encoding.UTF8.GetBytes(Class_ID)
                         };
 
-                socketclient.SendReceive(1, 50, PostData, out status, out subcode, out GetData4ProductSelect3Data);
+                socketclient.SendReceive((ushort)global::Utils.SocketAsync.MsgCodeEnum.DataService, 50, PostData, out resultService, out resultFunction, out GetData4ProductSelect3Data);
                 if (GetData4ProductSelect3Data != null && GetData4ProductSelect3Data.Length > 1)
                 {
                     if (BitConverter.ToUInt16(GetData4ProductSelect3Data[0], 0) == 1)
@@ -694,8 +694,8 @@ namespace Velnera.Common
             string dataresult = "";
             using (global::Utils.SocketAsync.SocketClient socketclient = new global::Utils.SocketAsync.SocketClient(_SocketHost, _SocketPort))
             {
-                ushort status;
-                ushort subcode;
+                ushort resultService;
+                ushort resultFunction;
                 byte[][] GetProductIDData;
                 byte[][] PostData = new byte[][]{
                             System.Text.Encoding.UTF8.GetBytes(m_Ticket)
@@ -703,7 +703,7 @@ namespace Velnera.Common
                             , System.Text.Encoding.UTF8.GetBytes(F_InnerModel)
                         };
 
-                socketclient.SendReceive(1, 120, PostData, out status, out subcode, out GetProductIDData);
+                socketclient.SendReceive((ushort)global::Utils.SocketAsync.MsgCodeEnum.DataService, 120, PostData, out resultService, out resultFunction, out GetProductIDData);
                 if (GetProductIDData != null && GetProductIDData.Length > 1)
                 {
                     if (BitConverter.ToUInt16(GetProductIDData[0], 0) == 1)
@@ -760,15 +760,15 @@ namespace Velnera.Common
             byte[] dataresult = null;
             using (global::Utils.SocketAsync.SocketClient socketclient = new global::Utils.SocketAsync.SocketClient(_SocketHost, _SocketPort))
             {
-                ushort status;
-                ushort subcode;
+                ushort resultService;
+                ushort resultFunction;
                 byte[][] GetProductIDsData;
                 byte[][] PostData = new byte[][]{
                             System.Text.Encoding.UTF8.GetBytes(m_Ticket)
                             , System.Text.Encoding.UTF8.GetBytes(F_Class_ID)
                         };
 
-                socketclient.SendReceive(1, 60, PostData, out status, out subcode, out GetProductIDsData);
+                socketclient.SendReceive((ushort)global::Utils.SocketAsync.MsgCodeEnum.DataService, 60, PostData, out resultService, out resultFunction, out GetProductIDsData);
                 if (GetProductIDsData != null && GetProductIDsData.Length > 1)
                 {
                     if (BitConverter.ToUInt16(GetProductIDsData[0], 0) == 1)

@@ -332,7 +332,7 @@ namespace Velnera.Common
             byte[] buffer = null;
             using (SocketClient sc = new SocketClient(_SocketHost, _SocketPort))
             {
-                ushort topic, option;
+                ushort resultService, resultFunction;
                 byte[][] resultPayload;
 
                 byte[][] payload = new byte[][]{  System.Text.Encoding.UTF8.GetBytes(m_Ticket),
@@ -340,7 +340,7 @@ namespace Velnera.Common
                                                   System.Text.Encoding.UTF8.GetBytes(F_InnerModel)
                 };
 
-                sc.SendReceive(1, 40, payload, out topic, out option, out resultPayload);
+                sc.SendReceive((ushort)MsgCodeEnum.DataService, 40, payload, out resultService, out resultFunction, out resultPayload);
 
                 if (resultPayload != null && resultPayload.Length > 1)
                     if (BitConverter.ToUInt16(resultPayload[0], 0) == 1) buffer = resultPayload[1];
@@ -390,7 +390,7 @@ namespace Velnera.Common
             byte[] buffer = null;
             using (SocketClient sc = new SocketClient(_SocketHost, _SocketPort))
             {
-                ushort topic, option;
+                ushort resultService, resultFunction;
                 byte[][] resultPayload;
 
                 byte[][] payload = new byte[][]{  System.Text.Encoding.UTF8.GetBytes(m_Ticket),
@@ -398,7 +398,7 @@ namespace Velnera.Common
                                                   System.Text.Encoding.UTF8.GetBytes(F_ManufacturerName)
                 };
 
-                sc.SendReceive(1, 41, payload, out topic, out option, out resultPayload);
+                sc.SendReceive((ushort)MsgCodeEnum.DataService, 41, payload, out resultService, out resultFunction, out resultPayload);
 
                 if (resultPayload != null && resultPayload.Length > 1)
                     if (BitConverter.ToUInt16(resultPayload[0], 0) == 1) buffer = resultPayload[1];
@@ -826,7 +826,7 @@ namespace Velnera.Common
             byte[] buffer = null;
             using (SocketClient sc = new SocketClient(_SocketHost, _SocketPort))
             {
-                ushort topic, option;
+                ushort resultService, resultFunction;
                 byte[][] resultPayload;
 
                 byte[][] payload = new byte[][]{  System.Text.Encoding.UTF8.GetBytes(m_Ticket),
@@ -835,7 +835,7 @@ namespace Velnera.Common
 
                 };
 
-                sc.SendReceive(1, 180, payload, out topic, out option, out resultPayload);
+                sc.SendReceive((ushort)MsgCodeEnum.DataService, 180, payload, out resultService, out resultFunction, out resultPayload);
 
                 if (resultPayload != null && resultPayload.Length > 1)
                     if (BitConverter.ToUInt16(resultPayload[0], 0) == 1) buffer = resultPayload[1];

@@ -439,19 +439,19 @@ namespace Velnera.Common
             byte[] buffer = null;
             using (var client = new global::Utils.SocketAsync.SocketClient(_SocketHost, _SocketPort))
             {
-                ushort cmd;
-                ushort error;
-                byte[][] outValue;
+                ushort resultService;
+                ushort resultFunction;
+                byte[][] resultBody;
                 var arg = new[]
                 {
                     System.Text.Encoding.UTF8.GetBytes(m_Ticket),
                     System.Text.Encoding.UTF8.GetBytes(F_Product_ID)
                 };
-                client.SendReceive(1, 90, arg, out cmd, out error, out outValue);
-                if (outValue != null && outValue.Length > 1 && BitConverter.ToUInt16(outValue[0], 0) == 1)
+                client.SendReceive((ushort)global::Utils.SocketAsync.MsgCodeEnum.DataService, 90, arg, out resultService, out resultFunction, out resultBody);
+                if (resultBody != null && resultBody.Length > 1 && BitConverter.ToUInt16(resultBody[0], 0) == 1)
                 {
 
-                    buffer = outValue[1];
+                    buffer = resultBody[1];
 
                 }
             }

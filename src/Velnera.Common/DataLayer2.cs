@@ -48,16 +48,16 @@ namespace Velnera.Common
             byte[] FileBuffer = null;
             using (SocketClient client = new SocketClient(_SocketHost, _SocketPort))
             {
-                ushort event_Type;
-                ushort event_Subkind;
-                byte[][] arrArgument;
+                ushort resultService;
+                ushort resultFunction;
+                byte[][] resultBody;
                 byte[][] argument = { System.Text.Encoding.UTF8.GetBytes(m_Ticket), System.Text.Encoding.UTF8.GetBytes(filePath), System.Text.Encoding.UTF8.GetBytes(option) };
-                client.SendReceive(1, 130, argument, out event_Type, out event_Subkind, out arrArgument);
-                if (arrArgument != null && arrArgument.Length > 1)
+                client.SendReceive((ushort)MsgCodeEnum.DataService, 130, argument, out resultService, out resultFunction, out resultBody);
+                if (resultBody != null && resultBody.Length > 1)
                 {
-                    if (BitConverter.ToUInt16(arrArgument[0], 0) == 1)
+                    if (BitConverter.ToUInt16(resultBody[0], 0) == 1)
                     {
-                        FileBuffer = arrArgument[1];
+                        FileBuffer = resultBody[1];
                     }
                 }
             }
@@ -497,9 +497,9 @@ namespace Velnera.Common
             byte[] buff = null;
             using (SocketClient client = new SocketClient(_SocketHost, _SocketPort))
             {
-                ushort event_Type;
-                ushort event_Subkind;
-                byte[][] arrArgument;
+                ushort resultService;
+                ushort resultFunction;
+                byte[][] resultBody;
                 byte[][] argument = {
                                         System.Text.Encoding.UTF8.GetBytes(m_Ticket),
                                         System.Text.Encoding.UTF8.GetBytes(F_Class_ID),
@@ -507,12 +507,12 @@ namespace Velnera.Common
                                         System.Text.Encoding.UTF8.GetBytes(string.Join("|", F_DocTypes)),
                                         BitConverter.GetBytes(F_IsProduct),
                                     };
-                client.SendReceive(1, 70, argument, out event_Type, out event_Subkind, out arrArgument);
-                if (arrArgument != null && arrArgument.Length > 1)
+                client.SendReceive((ushort)MsgCodeEnum.DataService, 70, argument, out resultService, out resultFunction, out resultBody);
+                if (resultBody != null && resultBody.Length > 1)
                 {
-                    if (BitConverter.ToUInt16(arrArgument[0], 0) == 1)
+                    if (BitConverter.ToUInt16(resultBody[0], 0) == 1)
                     {
-                        buff = arrArgument[1];
+                        buff = resultBody[1];
                     }
                 }
             }

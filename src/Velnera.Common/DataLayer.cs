@@ -15,7 +15,7 @@ namespace Velnera.Common
     {
         private static readonly ILog log = LogManager.GetLogger(typeof(DataLayer));
 
-        private const int c_wsTimeout = 0xea60 * 5; // 5 minutes
+        private const int c_wsTimeout = 60000 * 5; // 5 minutes
 
         private static DataLayer instance = null;
 
@@ -48,10 +48,10 @@ namespace Velnera.Common
             ServicePointManager.Expect100Continue = false;
             m_WsSCAuth.Timeout = c_wsTimeout;
             string serverUrl = "";
-            object configUrl = ConfigurationManager.AppSettings["ServerURL"];
+            string configUrl = ConfigurationManager.AppSettings["ServerURL"];
             if (configUrl != null)
             {
-                serverUrl = configUrl.ToString().Replace("：", ":");
+                serverUrl = configUrl.Replace("：", ":");
             }
             if (string.IsNullOrEmpty(serverUrl))
             {
@@ -167,30 +167,30 @@ namespace Velnera.Common
         /// <returns></returns>
         public DataLayerResult GetTenantOne(string F_Tenant_ID)
         {
-            DataSet tt;
+            DataSet ds;
             try
             {
-                byte[] s = m_WsSCAuth.GetTenantOne(this.m_Ticket, F_Tenant_ID);
-                if (s == null)
+                byte[] buffer = m_WsSCAuth.GetTenantOne(this.m_Ticket, F_Tenant_ID);
+                if (buffer == null)
                 {
                     DataLayerResult r = this.GetAuthorizationTicket();
                     if (r != DataLayerResult.OK)
                     {
                         return r;
                     }
-                    s = m_WsSCAuth.GetTenantOne(this.m_Ticket, F_Tenant_ID);
-                    if (s == null)
+                    buffer = m_WsSCAuth.GetTenantOne(this.m_Ticket, F_Tenant_ID);
+                    if (buffer == null)
                     {
                         return DataLayerResult.AUTH_ERROR;
                     }
                 }
-                tt = ZipUtils.UnZipbuffer(s);
+                ds = ZipUtils.UnZipbuffer(buffer);
             }
             catch (Exception ex)
             {
                 return this.HandleException(ex);
             }
-            this.DsTenantOne = tt;
+            this.DsTenantOne = ds;
             return DataLayerResult.OK;
         }
 

@@ -56,7 +56,7 @@ namespace Velnera.Common
 
 
         // Constants
-        private const int c_wsTimeout = 0xea60 * 5; // 5 minutes
+        private const int c_wsTimeout = 60000 * 5; // 5 minutes
 
         private const string T_CLASS_TABLE_NAME = "T_Class";
         private const string T_CLASS_APPEND_TABLE_NAME = "T_ClassAppend";
@@ -630,7 +630,7 @@ namespace Velnera.Common
         #endregion
         public DataLayerResult GetClassByQuery(string queryString)
         {
-            DataSet ds2;
+            DataSet ds;
             try
             {
                 byte[] buffer = this.m_WsData.GetClassListByQuery(m_Ticket, queryString);
@@ -649,7 +649,7 @@ namespace Velnera.Common
                         }
                         else//重新执行webserviec数据正常返回
                         {
-                            ds2 = ZipUtils.UnZipbuffer(buffer);
+                            ds = ZipUtils.UnZipbuffer(buffer);
                         }
                     }
                     else//验证不成功退出webservice
@@ -659,7 +659,7 @@ namespace Velnera.Common
                 }
                 else//首次执行webservice数据正常返回
                 {
-                    ds2 = ZipUtils.UnZipbuffer(buffer);
+                    ds = ZipUtils.UnZipbuffer(buffer);
                 }
             }
             catch (Exception e)
@@ -667,7 +667,7 @@ namespace Velnera.Common
                 return HandleException(e);
             }
             this.DsClassOrManufacturerQuery.Clear();
-            this.DsClassOrManufacturerQuery.Merge(ds2);
+            this.DsClassOrManufacturerQuery.Merge(ds);
 
             return DataLayerResult.Succeed;
         }

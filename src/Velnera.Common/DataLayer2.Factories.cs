@@ -130,24 +130,24 @@ namespace Velnera.Common
             ds = null;
             try
             {
-                byte[] tt = _useSocketAsync ? this.GetPraiseUsersDSAsync(this.m_Ticket, F_Product_ID, userNum) : m_WsData.GetPraiseUsersDS(this.m_Ticket, F_Product_ID, userNum);
-                if (tt == null)
+                byte[] buffer = _useSocketAsync ? this.GetPraiseUsersDSAsync(this.m_Ticket, F_Product_ID, userNum) : m_WsData.GetPraiseUsersDS(this.m_Ticket, F_Product_ID, userNum);
+                if (buffer == null)
                 {
                     DataLayerResult r = this.GetAuthorizationTicket();
                     if (r != DataLayerResult.OK)
                     {
                         return r;
                     }
-                    tt = _useSocketAsync ? this.GetPraiseUsersDSAsync(this.m_Ticket, F_Product_ID, userNum) : m_WsData.GetPraiseUsersDS(this.m_Ticket, F_Product_ID, userNum);
-                    if (tt == null)
+                    buffer = _useSocketAsync ? this.GetPraiseUsersDSAsync(this.m_Ticket, F_Product_ID, userNum) : m_WsData.GetPraiseUsersDS(this.m_Ticket, F_Product_ID, userNum);
+                    if (buffer == null)
                     {
                         return DataLayerResult.AUTH_ERROR;
                     }
-                    ds = ZipUtils.UnZipbuffer(tt);
+                    ds = ZipUtils.UnZipbuffer(buffer);
                 }
                 else
                 {
-                    ds = ZipUtils.UnZipbuffer(tt);
+                    ds = ZipUtils.UnZipbuffer(buffer);
                 }
             }
             catch (Exception ex)
@@ -187,34 +187,34 @@ namespace Velnera.Common
         /// <returns>DataLayerResult</returns>
         public DataLayerResult GetOneFactoryByName(string F_Name)
         {
-            DataSet tt;
+            DataSet ds;
             try
             {
-                byte[] s = m_WsData.GetOneFactoryByName(this.m_Ticket, F_Name);
-                if (s == null)
+                byte[] buffer = m_WsData.GetOneFactoryByName(this.m_Ticket, F_Name);
+                if (buffer == null)
                 {
                     DataLayerResult r = this.GetAuthorizationTicket();
                     if (r != DataLayerResult.OK)
                     {
                         return r;
                     }
-                    s = m_WsData.GetOneFactoryByName(this.m_Ticket, F_Name);
-                    if (s == null)
+                    buffer = m_WsData.GetOneFactoryByName(this.m_Ticket, F_Name);
+                    if (buffer == null)
                     {
                         return DataLayerResult.AUTH_ERROR;
                     }
-                    tt = ZipUtils.UnZipbuffer(s);
+                    ds = ZipUtils.UnZipbuffer(buffer);
                 }
                 else
                 {
-                    tt = ZipUtils.UnZipbuffer(s);
+                    ds = ZipUtils.UnZipbuffer(buffer);
                 }
             }
             catch (Exception ex)
             {
                 return this.HandleException(ex);
             }
-            this.DsFactory = tt;
+            this.DsFactory = ds;
             return DataLayerResult.OK;
         }
 
@@ -224,34 +224,34 @@ namespace Velnera.Common
         /// <returns>DataLayerResult</returns>
         public DataLayerResult GetAllFactory()
         {
-            DataSet tt;
+            DataSet ds;
             try
             {
-                byte[] s = m_WsData.GetAllFactory(this.m_Ticket);
-                if (s == null)
+                byte[] buffer = m_WsData.GetAllFactory(this.m_Ticket);
+                if (buffer == null)
                 {
                     DataLayerResult r = this.GetAuthorizationTicket();
                     if (r != DataLayerResult.OK)
                     {
                         return r;
                     }
-                    s = m_WsData.GetAllFactory(this.m_Ticket);
-                    if (s == null)
+                    buffer = m_WsData.GetAllFactory(this.m_Ticket);
+                    if (buffer == null)
                     {
                         return DataLayerResult.AUTH_ERROR;
                     }
-                    tt = ZipUtils.UnZipbuffer(s);
+                    ds = ZipUtils.UnZipbuffer(buffer);
                 }
                 else
                 {
-                    tt = ZipUtils.UnZipbuffer(s);
+                    ds = ZipUtils.UnZipbuffer(buffer);
                 }
             }
             catch (Exception ex)
             {
                 return this.HandleException(ex);
             }
-            this.DsAllFactory = tt;
+            this.DsAllFactory = ds;
             return DataLayerResult.OK;
         }
 
@@ -261,34 +261,34 @@ namespace Velnera.Common
         /// <returns>DataLayerResult</returns>
         public DataLayerResult GetMyAllFactory(string F_Tenant_Login_ID)
         {
-            DataSet tt;
+            DataSet ds;
             try
             {
-                byte[] s = m_WsData.GetMyAllFactory(this.m_Ticket, F_Tenant_Login_ID);
-                if (s == null)
+                byte[] buffer = m_WsData.GetMyAllFactory(this.m_Ticket, F_Tenant_Login_ID);
+                if (buffer == null)
                 {
                     DataLayerResult r = this.GetAuthorizationTicket();
                     if (r != DataLayerResult.OK)
                     {
                         return r;
                     }
-                    s = m_WsData.GetMyAllFactory(this.m_Ticket, F_Tenant_Login_ID);
-                    if (s == null)
+                    buffer = m_WsData.GetMyAllFactory(this.m_Ticket, F_Tenant_Login_ID);
+                    if (buffer == null)
                     {
                         return DataLayerResult.AUTH_ERROR;
                     }
-                    tt = ZipUtils.UnZipbuffer(s);
+                    ds = ZipUtils.UnZipbuffer(buffer);
                 }
                 else
                 {
-                    tt = ZipUtils.UnZipbuffer(s);
+                    ds = ZipUtils.UnZipbuffer(buffer);
                 }
             }
             catch (Exception ex)
             {
                 return this.HandleException(ex);
             }
-            this.DsMyAllFactory = tt;
+            this.DsMyAllFactory = ds;
             return DataLayerResult.OK;
         }
 
@@ -301,29 +301,29 @@ namespace Velnera.Common
         /// <returns></returns>
         public DataLayerResult GetFactoryList(DataWS.QueryFactoryDTO dto, int intPageSize, int intPage)
         {
-            DataSet tt;
+            DataSet ds;
             try
             {
-                byte[] s = m_WsData.GetFactoryListByPage(this.m_Ticket, dto, intPageSize, intPage);
-                if (s == null)
+                byte[] buffer = m_WsData.GetFactoryListByPage(this.m_Ticket, dto, intPageSize, intPage);
+                if (buffer == null)
                 {
                     DataLayerResult r = this.GetAuthorizationTicket();
                     if (r != DataLayerResult.OK)
                     {
                         return r;
                     }
-                    s = m_WsData.GetFactoryListByPage(this.m_Ticket, dto, intPageSize, intPage);
-                    if (s == null)
+                    buffer = m_WsData.GetFactoryListByPage(this.m_Ticket, dto, intPageSize, intPage);
+                    if (buffer == null)
                     {
                         return DataLayerResult.AUTH_ERROR;
                     }
                     this.IntFactoryCount = m_WsData.GetFactoryListCount(this.m_Ticket, dto);
-                    tt = ZipUtils.UnZipbuffer(s);
+                    ds = ZipUtils.UnZipbuffer(buffer);
                 }
                 else
                 {
                     this.IntFactoryCount = m_WsData.GetFactoryListCount(this.m_Ticket, dto);
-                    tt = ZipUtils.UnZipbuffer(s);
+                    ds = ZipUtils.UnZipbuffer(buffer);
                 }
             }
             catch (Exception ex)
@@ -331,7 +331,7 @@ namespace Velnera.Common
                 return this.HandleException(ex);
             }
             this.DsFactory4Page.Clear();
-            this.DsFactory4Page.Merge(tt);
+            this.DsFactory4Page.Merge(ds);
             return DataLayerResult.OK;
         }
 
@@ -373,20 +373,20 @@ namespace Velnera.Common
         /// <returns></returns>
         public DataLayerResult InsertFactory(DataWS.FactoryDTO dto)
         {
-            string dr;
+            string result;
             try
             {
-                dr = m_WsData.InsertFactory(this.m_Ticket, dto);
-                if (dr == "0")
+                result = m_WsData.InsertFactory(this.m_Ticket, dto);
+                if (result == "0")
                 {
                     DataLayerResult r = this.GetAuthorizationTicket();
                     if (r != DataLayerResult.OK)
                     {
                         return r;
                     }
-                    dr = m_WsData.InsertFactory(this.m_Ticket, dto);
+                    result = m_WsData.InsertFactory(this.m_Ticket, dto);
                 }
-                switch (dr)
+                switch (result)
                 {
                     case "-1":
                         return DataLayerResult.NO;
@@ -410,20 +410,20 @@ namespace Velnera.Common
         /// <returns></returns>
         public DataLayerResult UpdateFactory(DataWS.FactoryDTO dto)
         {
-            string dr;
+            string result;
             try
             {
-                dr = m_WsData.UpdateFactory(this.m_Ticket, dto);
-                if (dr == "0")
+                result = m_WsData.UpdateFactory(this.m_Ticket, dto);
+                if (result == "0")
                 {
                     DataLayerResult r = this.GetAuthorizationTicket();
                     if (r != DataLayerResult.OK)
                     {
                         return r;
                     }
-                    dr = m_WsData.UpdateFactory(this.m_Ticket, dto);
+                    result = m_WsData.UpdateFactory(this.m_Ticket, dto);
                 }
-                switch (dr)
+                switch (result)
                 {
                     case "-1":
                         return DataLayerResult.NO;
@@ -449,21 +449,21 @@ namespace Velnera.Common
         {
             try
             {
-                string r = m_WsData.UpdateFactoryDatas(this.m_Ticket, dt);
-                if (r == "-1")
+                string result = m_WsData.UpdateFactoryDatas(this.m_Ticket, dt);
+                if (result == "-1")
                 {
-                    DataLayerResult d = this.GetAuthorizationTicket();
-                    if (d != DataLayerResult.OK)
+                    DataLayerResult r = this.GetAuthorizationTicket();
+                    if (r != DataLayerResult.OK)
                     {
-                        return d;
+                        return r;
                     }
-                    r = m_WsData.UpdateFactoryDatas(this.m_Ticket, dt);
-                    if (r != "1")
+                    result = m_WsData.UpdateFactoryDatas(this.m_Ticket, dt);
+                    if (result != "1")
                     {
                         return DataLayerResult.AUTH_ERROR;
                     }
                 }
-                else if (r == "0")
+                else if (result == "0")
                 {
                     return DataLayerResult.AUTH_ERROR;
                 }
@@ -633,8 +633,7 @@ namespace Velnera.Common
             {
                 return this.HandleException(ex);
             }
-            string sTmp = this.m_DataLayer.CurrentMemberDTO.F_HideSensitiveInformation;//企业信息选项
-            string[] splitInformation = sTmp.Split(new char[] { '、' });
+            string[] splitInformation = this.m_DataLayer.CurrentMemberDTO.F_HideSensitiveInformation.Split(new char[] { '、' });//企业信息选项
 
             GlobalDefines.IsShowPrice = false;        //全局显示价格
             GlobalDefines.IsShowPrice2 = false;    //全局显示折扣价

@@ -101,7 +101,7 @@ namespace Velnera.Common
                 m_DataLayer = DataLayer.getInstance(ServerURL, SoftwareSubmitFrom, F_DogID);
             }
             m_DataLayer.CurrentBaseUserDTO = CurrentBaseUserDTO;
-            object port = ConfigurationManager.AppSettings["Port"];
+            string port = ConfigurationManager.AppSettings["Port"];
             if (port != null)
             {
                 _SocketPort = Convert.ToInt32(port);
@@ -117,8 +117,8 @@ namespace Velnera.Common
             {
                 return;
             }
-            object useSocketAsync = ConfigurationManager.AppSettings["UseSocketAsync"];
-            if (useSocketAsync != null && bool.Parse(useSocketAsync.ToString()))
+            string useSocketAsync = ConfigurationManager.AppSettings["UseSocketAsync"];
+            if (useSocketAsync != null && bool.Parse(useSocketAsync))
             {
                 System.ComponentModel.BackgroundWorker worker = new System.ComponentModel.BackgroundWorker();
                 worker.DoWork += (sender, e) =>
@@ -175,11 +175,11 @@ namespace Velnera.Common
             }
             isUseCache = false;
             instance.IsUseCache = isUseCache;
-            object configUrl = ConfigurationManager.AppSettings["ServerURL"];
+            string configUrl = ConfigurationManager.AppSettings["ServerURL"];
             string serverUrl = "";
             if (configUrl != null)
             {
-                serverUrl = configUrl.ToString().Replace("：", ":");
+                serverUrl = configUrl.Replace("：", ":");
             }
             if (string.IsNullOrEmpty(serverUrl))
             {
@@ -462,11 +462,11 @@ namespace Velnera.Common
             {
                 localDataIDList.Add(row[term].ToString());
             }
-            foreach (KeyValuePair<string, DateTime> classIdDateTime in dicLastModifyTime)//加入没有的
+            foreach (KeyValuePair<string, DateTime> idLastModifyTime in dicLastModifyTime)//加入没有的
             {
-                if (!localDataIDList.Contains(classIdDateTime.Key))
+                if (!localDataIDList.Contains(idLastModifyTime.Key))
                 {
-                    modifyIdList.Add(classIdDateTime.Key);
+                    modifyIdList.Add(idLastModifyTime.Key);
                 }
             }
             //4.1.2提交网站端获取最新的信息
@@ -742,7 +742,7 @@ namespace Velnera.Common
         {
             try
             {
-                byte[] data = m_WsDataFunction(functionName, args);
+                byte[] data = CallWsDataFunction(functionName, args);
                 if (data == null)
                 {
                     DataLayerResult authRet = this.GetAuthorizationTicket();
@@ -750,7 +750,7 @@ namespace Velnera.Common
                     {
                         return authRet;
                     }
-                    data = m_WsDataFunction(functionName, args);
+                    data = CallWsDataFunction(functionName, args);
                 }
                 if (data == null)
                 {
@@ -765,7 +765,7 @@ namespace Velnera.Common
             return DataLayerResult.OK;
         }
 
-        private byte[] m_WsDataFunction(string functionName, params object[] args)
+        private byte[] CallWsDataFunction(string functionName, params object[] args)
         {
             byte[] data = null;
             switch (functionName)

@@ -290,8 +290,8 @@ namespace Velnera.Common
 		{
 			try
 			{
-				bool iresult = m_WsData.DeleteManufacturer(m_Ticket, manufacturerId);
-				if (!iresult)
+				bool deleted = m_WsData.DeleteManufacturer(m_Ticket, manufacturerId);
+				if (!deleted)
 				{
 					// ⁄Ãÿ π˝À˘“ª¥Œ—È÷§
 					DataLayerResult result = this.GetAuthorizationTicket();
@@ -299,10 +299,10 @@ namespace Velnera.Common
 					{
 						return result;
 					}
-					iresult = m_WsData.DeleteManufacturer(m_Ticket, manufacturerId);
+					deleted = m_WsData.DeleteManufacturer(m_Ticket, manufacturerId);
 				}
 
-				if (!iresult)
+				if (!deleted)
 				{
 					return DataLayerResult.AccessDenied;
 				}

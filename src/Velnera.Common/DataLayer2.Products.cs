@@ -889,17 +889,17 @@ namespace Velnera.Common
                             DataRow[] drs = ds.Tables[0].Select("F_Model='" + dr["F_Model"].ToString().Replace("'", "''") + "'");
                             if (drs.Length > 0)
                             {
-                                bool flg = false;
+                                bool added = false;
                                 foreach (DataRow ddr in drs)
                                 {
                                     if (ddr["F_Manufacturer_Name"].ToString().Trim() == "")
                                     {
                                         ds2.Tables[0].Rows.Add(ddr.ItemArray);
-                                        flg = true;
+                                        added = true;
                                         break;
                                     }
                                 }
-                                if (!flg) ds2.Tables[0].Rows.Add(drs[0].ItemArray);
+                                if (!added) ds2.Tables[0].Rows.Add(drs[0].ItemArray);
                                 ds2.Tables[0].Rows[ds2.Tables[0].Rows.Count - 1]["F_Model"] = ds2.Tables[0].Rows[ds2.Tables[0].Rows.Count - 1]["F_Model"] + "≌";
                             }
                         }

@@ -1,5 +1,5 @@
 // Stand-in server (not the product): DataService answers for suppliers and discounts, factories (tenants)
-// administration and system users administration (jobs 14–16). A factory's suppliers are rows of T_Supplier
+// administration and system users administration. A factory's suppliers are rows of T_Supplier
 // (F_IsInner = 1: the supplier is itself a factory of T_Tenant); their discounts are rows of T_SupplierDiscount
 // (a manufacturer discount has an empty F_Class_ID, a class discount names its class and the class's manufacturer);
 // public discounts are T_Discount (InsertDiscount is the convention's); mails UnLockFactory sends go to T_Mail.

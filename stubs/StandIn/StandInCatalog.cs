@@ -1,5 +1,5 @@
 // Stand-in server (not the product): DataService answers for initial data, the local cache's
-// last-modify-time lists, categories, device classes and manufacturers (jobs 5–9), and their files,
+// last-modify-time lists, categories, device classes and manufacturers, and their files,
 // where the caller decodes another form or names its arguments otherwise than the convention reads.
 using System;
 using System.Collections.Generic;

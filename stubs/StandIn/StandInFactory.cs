@@ -1,5 +1,5 @@
 // Stand-in server (not the product): DataService answers for a factory's own products, cabinets, drawers
-// and inventory (jobs 11–13), on T_FactoryProduct, T_FactoryCabinet, T_FactoryDrawer and T_FactoryInventory.
+// and inventory, on T_FactoryProduct, T_FactoryCabinet, T_FactoryDrawer and T_FactoryInventory.
 // Reads take their filters from the query DTOs (an Id, IsShow = shown rows only, names and models that
 // contain the text, an issue date range, another factory named) and keep to the caller's factory; pages come
 // as one table and the counts from the Get…Count methods. Writes answer 1 when done, 0 when nothing matched,

@@ -1,5 +1,5 @@
 // Stand-in server (not the product): DataService answers for project templates, files and quotation (winner)
-// files and projects (jobs 17–19). The file server is the table T_FileContent (path → bytes): uploads are kept
+// files and projects. The file server is the table T_FileContent (path → bytes): uploads are kept
 // there and downloads read them back; a file that is not there is answered null, the value the callers test.
 // Template trees are the caller's factory's; winner files and projects are the caller's tenant's.
 using System;

@@ -1,5 +1,5 @@
 // Stand-in server (not the product): DataService answers for praise, price votes and visit counts
-// (job 20) over T_Praise, T_PriceVote and T_VisitCount. A member praises or votes on a product once
+// over T_Praise, T_PriceVote and T_VisitCount. A member praises or votes on a product once
 // ("-2" when it is already there; a vote with F_OprationType 1 changes the member's vote), the reads
 // count the rows of the product, and visits are counted by class and manufacturer.
 using System;

@@ -1,4 +1,4 @@
-// Stand-in server (not the product): DataService answers for products (job 10) — product lists, pages,
+// Stand-in server (not the product): DataService answers for products — product lists, pages,
 // counts, model lists, appendixes, replacement products, product-and-appendix reads, product ids, the data
 // for product selection (one zipped data set, or the size-prefixed pair of zipped buffers), the index
 // search (page, count, per-class counts, manufacturer names), the zipped XML list, the JSON reads and the

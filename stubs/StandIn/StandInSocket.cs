@@ -1,4 +1,4 @@
-// Stand-in server (not the product): the socket service's functions (job 22). GetVersion (1) answers
+// Stand-in server (not the product): the socket service's functions. GetVersion (1) answers
 // that the service is there; every other function decodes the items as the library's …Async method
 // encodes them (ticket first, strings as UTF-8, ints and bools as BitConverter bytes, DTOs as XML),
 // calls the matching DataService web method in-process and replies [status, data]: status 1 with the
@@ -9,6 +9,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Text;
 using System.Xml.Serialization;
+using Utils.SocketAsync;
 using Velnera.Common.DataWS;
 
 namespace StandIn
@@ -20,8 +21,8 @@ namespace StandIn
 
         void RegisterSocket()
         {
-            Socket(1, b => new[] { BitConverter.GetBytes((ushort)1) });
-            Socket(2, b => Reply(CallData("GetInitDataList", Str(b, 0))));
+            Socket((int)MsgCode.DataService.GetVersion, b => new[] { BitConverter.GetBytes((ushort)1) });
+            Socket((int)MsgCode.DataService.GetInitDataList, b => Reply(CallData("GetInitDataList", Str(b, 0))));
             Socket(30, b => Reply(CallData("GetPageProductListFromIndex2", Str(b, 0), Dto<QueryDTO>(b, 3), Int(b, 1), Int(b, 2))));
             Socket(40, b => Reply(CallData("GetProductInfo", Str(b, 0), Str(b, 1), Str(b, 2))));
             Socket(41, b => Reply(CallData("GetProductInfo2", Str(b, 0), Str(b, 1), Str(b, 2))));
@@ -64,9 +65,9 @@ namespace StandIn
         }
 
         /// <summary>[status 1, the web answer in bytes], or [status 0] for no answer or the "no ticket" one.</summary>
-        static byte[][] Reply(object web, object noTicket = null)
+        static byte[][] Reply(object web, object noTicketAnswer = null)
         {
-            if (web == null || web.Equals(noTicket)) return new[] { BitConverter.GetBytes((ushort)0) };
+            if (web == null || web.Equals(noTicketAnswer)) return new[] { BitConverter.GetBytes((ushort)0) };
             byte[] data = web is byte[] ? (byte[])web
                 : web is string ? Encoding.UTF8.GetBytes((string)web)
                 : BitConverter.GetBytes((int)web);

@@ -7,7 +7,7 @@ using Xunit;
 
 namespace Velnera.Common.Tests
 {
-    /// <summary>Jobs 14–16: suppliers and discounts, factories (tenants) administration, system users administration.</summary>
+    /// <summary>Suppliers and discounts, factories (tenants) administration, system users administration.</summary>
     public class AdministrationTests : StandInTest
     {
         const string Acme = "00000000-0000-0000-0000-000000000100";

@@ -15,11 +15,11 @@ using Xunit;
 
 namespace Velnera.Common.Tests
 {
-    /// <summary>Jobs 21 and 22: the proxy's asynchronous calls, and the socket transport.</summary>
+    /// <summary>The proxy's asynchronous calls, and the socket transport.</summary>
     public class AsyncAndSocketTests : StandInTest
     {
         static readonly FieldInfo UseSocket = typeof(DataLayer2).GetField("_useSocketAsync", BindingFlags.NonPublic | BindingFlags.Static);
-        static readonly string Found = ConfigurationManager.AppSettings["UseSocketAsync"];
+        static readonly string ConfiguredUseSocketAsync = ConfigurationManager.AppSettings["UseSocketAsync"];
 
         [Fact]
         public void AsyncCallsRaiseTheirCompletedEventsWithTheAnswerOrTheError()
@@ -222,7 +222,7 @@ namespace Velnera.Common.Tests
         {
             object system = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static).GetValue(null);
             Configuration config = (Configuration)system.GetType().GetField("cfg", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(system);
-            config.AppSettings.Settings["UseSocketAsync"].Value = on ? "true" : Found;
+            config.AppSettings.Settings["UseSocketAsync"].Value = on ? "true" : ConfiguredUseSocketAsync;
             if (!on)
             {
                 UseSocket.SetValue(null, false);

@@ -9,7 +9,7 @@ using Xunit;
 
 namespace Velnera.Common.Tests
 {
-    /// <summary>Jobs 5–9: initial data, the local SQLite cache, categories, device classes, manufacturers.</summary>
+    /// <summary>Initial data, the local SQLite cache, categories, device classes, manufacturers.</summary>
     public class CatalogTests : StandInTest
     {
         static readonly string LV = Id(301), Cables = Id(302), SE = Id(401), SI = Id(402);

@@ -9,7 +9,7 @@ using Xunit;
 
 namespace Velnera.Common.Tests
 {
-    /// <summary>Jobs 11–13: factory products, cabinets and drawers, inventory (web paths).</summary>
+    /// <summary>Factory products, cabinets and drawers, inventory (web paths).</summary>
     public class FactoryTests : StandInTest
     {
         const string Acme = "00000000-0000-0000-0000-000000000100";

@@ -8,7 +8,7 @@ using Xunit;
 
 namespace Velnera.Common.Tests
 {
-    /// <summary>Jobs 17–19: project templates, files, quotation (winner) files and projects.</summary>
+    /// <summary>Project templates, files, quotation (winner) files and projects.</summary>
     public class FilesTests : StandInTest
     {
         static readonly string Acme = Id(100), Root = Id(1701), Incoming = Id(1702), Outgoing = Id(1703);

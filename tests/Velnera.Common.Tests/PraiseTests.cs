@@ -5,14 +5,14 @@ using Xunit;
 
 namespace Velnera.Common.Tests
 {
-    /// <summary>Job 20: praise, price votes and visit counts.</summary>
+    /// <summary>Praise, price votes and visit counts.</summary>
     public class PraiseTests : StandInTest
     {
         internal const string Product = "00000000-0000-0000-0000-000000000601";
         internal const string Factory = "00000000-0000-0000-0000-000000000100";
         internal const string Zhang = "00000000-0000-0000-0000-000000000201";
         internal const string Time = "2026-03-01 10:00:00";
-        const string Breakers = "00000000-0000-0000-0000-000000000502", Siemens5SY = "00000000-0000-0000-0000-000000000503";
+        const string IC65N = "00000000-0000-0000-0000-000000000502", Siemens5SY = "00000000-0000-0000-0000-000000000503";
 
         [Fact]
         public void APraiseIsCountedAndItsMemberListedOnce()
@@ -66,17 +66,17 @@ namespace Velnera.Common.Tests
         public void VisitsAreCountedByClassAndManufacturer()
         {
             SignInFactory();
-            Assert.Equal(DataLayerResult.OK, Data.InsertVisitCount4ClassAndManufacturer(Breakers));
-            Assert.Equal(DataLayerResult.OK, Data.InsertVisitCount4ClassAndManufacturer(Breakers));
+            Assert.Equal(DataLayerResult.OK, Data.InsertVisitCount4ClassAndManufacturer(IC65N));
+            Assert.Equal(DataLayerResult.OK, Data.InsertVisitCount4ClassAndManufacturer(IC65N));
             Assert.Equal(DataLayerResult.OK, Data.InsertVisitCount4ClassAndManufacturer(Siemens5SY));
             Assert.Equal(DataLayerResult.Failed, Data.InsertVisitCount4ClassAndManufacturer("no-such-class"));
 
             // all visits (one of another factory in the data), then the factory's own
             Assert.Equal(DataLayerResult.OK, Data.GetVisitCount4ClassAndManufacturer());
-            Assert.Equal(3, Visits(Breakers, "00000000-0000-0000-0000-000000000401"));
+            Assert.Equal(3, Visits(IC65N, "00000000-0000-0000-0000-000000000401"));
             Assert.Equal(1, Visits(Siemens5SY, "00000000-0000-0000-0000-000000000402"));
             Assert.Equal(DataLayerResult.OK, Data.GetMyVisitCount4ClassAndManufacturer());
-            Assert.Equal(2, Visits(Breakers, "00000000-0000-0000-0000-000000000401"));
+            Assert.Equal(2, Visits(IC65N, "00000000-0000-0000-0000-000000000401"));
             Assert.Equal(1, Visits(Siemens5SY, "00000000-0000-0000-0000-000000000402"));
         }
 
@@ -109,7 +109,7 @@ namespace Velnera.Common.Tests
             Assert.Equal(DataLayerResult.OK, Data.GetPriceVoteStatistics(Product, out ds));
             Assert.Equal(1, ds.Tables[0].Rows[0]["F_AgreeCount"]);
             Server.ForgetTickets();
-            Assert.Equal(DataLayerResult.OK, Data.InsertVisitCount4ClassAndManufacturer(Breakers));
+            Assert.Equal(DataLayerResult.OK, Data.InsertVisitCount4ClassAndManufacturer(IC65N));
             Server.ForgetTickets();
             Assert.Equal(DataLayerResult.OK, Data.GetMyVisitCount4ClassAndManufacturer());
             Assert.Single(Data.DsVisitCount4ClassAndManufacturer.Tables[0].Rows);

@@ -9,7 +9,7 @@ using Xunit;
 
 namespace Velnera.Common.Tests
 {
-    /// <summary>Job 10: products (DataLayer2/DataLayer2.2.cs, DataLayer2/DataLayer2.3.cs), over the web services.</summary>
+    /// <summary>Products (DataLayer2.Products.cs, DataLayer2.ProductSearch.cs), over the web services.</summary>
     public class ProductTests : StandInTest
     {
         const string Breakers = "00000000-0000-0000-0000-000000000501";   // parent class of iC65N

@@ -28,11 +28,11 @@ namespace Velnera.Common.Tests
         {
             // Mono's System.Web, once a SOAP proxy is made, swaps the configuration system for its web one,
             // which does not read the program's appSettings: let it swap now and put the program's back.
-            FieldInfo system = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static);
+            FieldInfo configSystem = typeof(ConfigurationManager).GetField("configSystem", BindingFlags.NonPublic | BindingFlags.Static);
             ConfigurationManager.AppSettings.Get(0);
-            object programs = system == null ? null : system.GetValue(null);
+            object programConfigSystem = configSystem == null ? null : configSystem.GetValue(null);
             RuntimeHelpers.RunClassConstructor(Type.GetType("System.Web.HttpRuntime, System.Web, Version=4.0.0.0, Culture=neutral, PublicKeyToken=b03f5f7f11d50a3a").TypeHandle);
-            if (programs != null) system.SetValue(null, programs);
+            if (programConfigSystem != null) configSystem.SetValue(null, programConfigSystem);
         }
 
         protected StandInTest()

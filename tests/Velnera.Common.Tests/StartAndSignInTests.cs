@@ -5,7 +5,7 @@ using Xunit;
 
 namespace Velnera.Common.Tests
 {
-    /// <summary>Jobs 1–4: start and connect, sign in, platform member sign in, account.</summary>
+    /// <summary>Start and connect, sign in, platform member sign in, account.</summary>
     public class StartAndSignInTests : StandInTest
     {
         [Fact]
